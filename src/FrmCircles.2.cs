@@ -323,11 +323,11 @@ namespace Smith_Chart
             // 
             // button6
             // 
-            this.button6.DataBindings.Add(new System.Windows.Forms.Binding("Size", global::Smith_Chart.Properties.Settings.Default, "SizeButtonOk", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.button6.DataBindings.Add(new System.Windows.Forms.Binding("Size", global::Smith_Chart.Settings.Default, "SizeButtonOk", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.button6.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.button6.Location = new System.Drawing.Point(168, 42);
             this.button6.Name = "button6";
-            this.button6.Size = global::Smith_Chart.Properties.Settings.Default.SizeButtonOk;
+            this.button6.Size = global::Smith_Chart.Settings.Default.SizeButtonOk;
             this.button6.TabIndex = 7;
             this.button6.Text = "Insert";
             this.button6.UseVisualStyleBackColor = true;

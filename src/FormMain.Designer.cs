@@ -1,0 +1,170 @@
+namespace Smith_Chart
+{
+    partial class FormMain
+    {
+        #region Windows Form Designer generated code
+        private void InitializeComponent()
+        {
+            this.mainMenu1 = new System.Windows.Forms.MainMenu();
+            this.menuFile = new System.Windows.Forms.MenuItem();
+            this.menuItemExit = new System.Windows.Forms.MenuItem();
+            this.menuEdit = new System.Windows.Forms.MenuItem();
+            this.menuTools = new System.Windows.Forms.MenuItem();
+            this.menuExtras = new System.Windows.Forms.MenuItem();
+            this.menuZoom = new System.Windows.Forms.MenuItem();
+            this.menuZoomIn = new System.Windows.Forms.MenuItem();
+            this.menuItemZoomOut = new System.Windows.Forms.MenuItem();
+            this.menuItemZoom11 = new System.Windows.Forms.MenuItem();
+            this.menuItem1 = new System.Windows.Forms.MenuItem();
+            this.menuWindow = new System.Windows.Forms.MenuItem();
+            this.menuHelp = new System.Windows.Forms.MenuItem();
+            this.menuItemHelpSmith = new System.Windows.Forms.MenuItem();
+            this.menuItemAboutSmithChart = new System.Windows.Forms.MenuItem();
+            this.printDocument1 = new System.Drawing.Printing.PrintDocument();
+            this.dlgPageSetup = new System.Windows.Forms.PageSetupDialog();
+            this.dlgPrintOut = new System.Windows.Forms.PrintDialog();
+            this.dlgPreview = new System.Windows.Forms.PrintPreviewDialog();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.toolStripStatusLabelLic = new System.Windows.Forms.ToolStripStatusLabel();
+            this.dotNetBarManager1 = new DevComponents.DotNetBar.DotNetBarManager();
+            this.statusStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // mainMenu1
+            // 
+            this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuFile,
+            this.menuEdit,
+            this.menuTools,
+            this.menuExtras,
+            this.menuZoom,
+            this.menuItem1,
+            this.menuWindow,
+            this.menuHelp});
+            // 
+            // menuFile
+            // 
+            this.menuFile.Index = 0;
+            this.menuFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuItemExit});
+            this.menuFile.Text = "&File";
+            // 
+            // menuItemExit
+            // 
+            this.menuItemExit.Index = 0;
+            this.menuItemExit.Text = "E&xit";
+            this.menuItemExit.Click += new System.EventHandler(this.menuItemExit_Click);
+            // 
+            // menuEdit
+            // 
+            this.menuEdit.Index = 1;
+            this.menuEdit.Text = "&Edit";
+            // 
+            // menuTools
+            // 
+            this.menuTools.Index = 2;
+            this.menuTools.Text = "&Tools";
+            // 
+            // menuExtras
+            // 
+            this.menuExtras.Index = 3;
+            this.menuExtras.Text = "E&xtras";
+            // 
+            // menuZoom
+            // 
+            this.menuZoom.Index = 4;
+            this.menuZoom.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuZoomIn,
+            this.menuItemZoomOut,
+            this.menuItemZoom11});
+            this.menuZoom.Text = "&Zoom";
+            // 
+            // menuZoomIn
+            // 
+            this.menuZoomIn.Index = 0;
+            this.menuZoomIn.Text = "&In";
+            this.menuZoomIn.Click += new System.EventHandler(this.menuZoomIn_Click);
+            // 
+            // menuItemZoomOut
+            // 
+            this.menuItemZoomOut.Index = 1;
+            this.menuItemZoomOut.Text = "&Out";
+            this.menuItemZoomOut.Click += new System.EventHandler(this.menuItemZoomOut_Click);
+            // 
+            // menuItemZoom11
+            // 
+            this.menuItemZoom11.Index = 2;
+            this.menuItemZoom11.Text = "&1:1";
+            this.menuItemZoom11.Click += new System.EventHandler(this.menuItemZoom11_Click);
+            // 
+            // menuItem1
+            // 
+            this.menuItem1.Index = 5;
+            this.menuItem1.Text = "&Mode";
+            // 
+            // menuWindow
+            // 
+            this.menuWindow.Index = 6;
+            this.menuWindow.MdiList = true;
+            this.menuWindow.Text = "&Window";
+            // 
+            // menuHelp
+            // 
+            this.menuHelp.Index = 7;
+            this.menuHelp.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuItemHelpSmith,
+            this.menuItemAboutSmithChart});
+            this.menuHelp.Text = "&Help";
+            // 
+            // menuItemHelpSmith
+            // 
+            this.menuItemHelpSmith.Index = 0;
+            this.menuItemHelpSmith.Text = "&Help";
+            this.menuItemHelpSmith.Click += new System.EventHandler(this.menuItemHelpSmith_Click);
+            // 
+            // menuItemAboutSmithChart
+            // 
+            this.menuItemAboutSmithChart.Index = 1;
+            this.menuItemAboutSmithChart.Text = "&About";
+            this.menuItemAboutSmithChart.Click += new System.EventHandler(this.menuItemAboutSmithChart_Click);
+            // 
+            // dlgPreview
+            // 
+            this.dlgPreview.ClientSize = new System.Drawing.Size(400, 300);
+            this.dlgPreview.Name = "dlgPreview";
+            this.dlgPreview.Visible = false;
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripStatusLabelLic});
+            this.statusStrip1.Location = new System.Drawing.Point(0, 551);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Size = new System.Drawing.Size(800, 22);
+            this.statusStrip1.TabIndex = 1;
+            // 
+            // toolStripStatusLabelLic
+            // 
+            this.toolStripStatusLabelLic.Name = "toolStripStatusLabelLic";
+            this.toolStripStatusLabelLic.Size = new System.Drawing.Size(0, 17);
+            // 
+            // FormMain
+            // 
+            this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+            this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.Controls.Add(this.statusStrip1);
+            this.IsMdiContainer = true;
+            this.Menu = this.mainMenu1;
+            this.Name = "FormMain";
+            this.Text = "Smith Chart";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Load += new System.EventHandler(this.FormMain_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+        #endregion
+    }
+}

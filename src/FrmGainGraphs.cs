@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Smith_Chart
+{
+    public class FrmGainGraphs : Form
+    {
+    }
+}

@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Xunit;
+
+namespace Smith_Chart.Tests
+{
+    public class FormMainTests
+    {
+        [Fact]
+        public void MainWindowStartsOnTheSmithChartInDemoMode()
+        {
+            CGlobalFunctions.CheckLicence();
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                Application.DoEvents();
+
+                Form chart = (Form)TestHelpers.Field(form, "SC");
+                Assert.Same(form, chart.MdiParent);
+                Assert.True(chart.Visible);
+                Assert.Equal(CConstants.SMITH_CHART, CGlobals.Mode);
+                Assert.Equal("Demo version", ((ToolStripStatusLabel)TestHelpers.Field(form, "toolStripStatusLabelLic")).Text);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ZoomStaysWithinItsLimits()
+        {
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                Application.DoEvents();
+                for (int i = 0; i < 6; i++)
+                {
+                    TestHelpers.Call(form, "menuZoomIn_Click", form, EventArgs.Empty);
+                }
+                Assert.Equal(CConstants.MAX_ZOOM, CGlobals.fZoomfactor);
+                for (int i = 0; i < 8; i++)
+                {
+                    TestHelpers.Call(form, "menuItemZoomOut_Click", form, EventArgs.Empty);
+                }
+                Assert.Equal(CConstants.MIN_ZOOM, CGlobals.fZoomfactor);
+                TestHelpers.Call(form, "menuItemZoom11_Click", form, EventArgs.Empty);
+                Assert.Equal(1.0, CGlobals.fZoomfactor);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DesignFileOpensIntoTheLists()
+        {
+            CSmithChartDesign design = new CSmithChartDesign();
+            design.CDatapoint.Add(new CDatapoint { R = 100, X = -20, Frequency = 1e9, IsRealDP = 1 });
+            design.CComponent.Add(new CElement { Typ = (int)EIdentElement.IdentSeriesR_, Value = 50 });
+            design.QList.Add("2");
+            design.VSWRList.Add("1.5");
+            design.CStabilityCircles.Add(new Stability { Typ = CConstants.INPUT, S11Re = 0.5f });
+            design.CNoiseList.Add(new CNoise { NF = 2, NFmin = 1 });
+            design.CGainCirclesList.Add(new Gain { P = 10 });
+            string path = Path.Combine(Path.GetTempPath(), "smith-design-test.xml");
+            using (StreamWriter writer = new StreamWriter(path))
+            {
+                new XmlSerializer(typeof(CSmithChartDesign)).Serialize(writer, design);
+            }
+            CDatapoint.StartDP = 1;
+
+            using (FormMain form = new FormMain())
+            {
+                bool updated = false;
+                form.UpdateEvent += delegate { updated = true; };
+                form.menuItemOpenViaArgs(path);
+
+                Assert.True(updated);
+                Assert.Equal(0, CDatapoint.StartDP);
+                Assert.Equal(-20, ((CDatapoint)CArrayList.Datapoint[0]).X);
+                Assert.Equal(50, ((CElement)CArrayList.Components[0]).Value);
+                Assert.Equal("2", CArrayList.Q[0]);
+                Assert.Equal("1.5", CArrayList.VSWR[0]);
+                Assert.Equal(0.5f, ((Stability)CArrayList.Stability[0]).S11Re);
+                Assert.Equal(2, ((CNoise)CArrayList.Noise[0]).NF);
+                Assert.Equal(10, ((Gain)CArrayList.Gain[0]).P);
+            }
+            File.Delete(path);
+        }
+    }
+}
