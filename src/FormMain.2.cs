@@ -99,8 +99,92 @@ namespace Smith_Chart
                 this.toolStripStatusLabelLic.Text = (string)CGlobalFunctions.GetLicenceText()[0];
             }
 
+            this.S11W = new FrmS11();
+            this.S12W = new FrmS12();
+            this.S21W = new FrmS21();
+            this.S22W = new FrmS22();
             this.UpdateEvent += new UpdateHandler(this.SC.UpdateBangaloreAirlinesRout);
-            this.SC.Show();
+            foreach (Form window in this.SPlotWindows())
+            {
+                window.MdiParent = this;
+            }
+            this.UpdateEvent += new UpdateHandler(this.S11W.UpdateBangaloreAirlinesRout);
+            this.UpdateEvent += new UpdateHandler(this.S12W.UpdateBangaloreAirlinesRout);
+            this.UpdateEvent += new UpdateHandler(this.S21W.UpdateBangaloreAirlinesRout);
+            this.UpdateEvent += new UpdateHandler(this.S22W.UpdateBangaloreAirlinesRout);
+            this.UpdateEvent += new UpdateHandler(this.InfoWindow.UpdateBangaloreAirlinesRout);
+            this.UpdateEvent += new UpdateHandler(this.ReturnLoss.UpdateBangaloreAirlinesRout);
+            this.UpdateEvent += new UpdateHandler(this.GainTable.UpdateBangaloreAirlinesRout);
+            this.UpdateEvent += new UpdateHandler(this.GainGraph.UpdateBangaloreAirlinesRout);
+            this.ShowModeWindows();
+        }
+
+        private Form[] SmithChartWindows()
+        {
+            return new Form[] { this.SC };
+        }
+
+        private Form[] SPlotWindows()
+        {
+            return new Form[] { this.S11W, this.S12W, this.S21W, this.S22W, this.InfoWindow, this.ReturnLoss, this.GainTable, this.GainGraph };
+        }
+
+        /// <summary>
+        /// Shows the windows of the current mode and hides the others; S12 and S21 only while the
+        /// open file has them.
+        /// </summary>
+        private void ShowModeWindows()
+        {
+            bool smithChart = (CGlobals.Mode == CConstants.SMITH_CHART);
+            this.menuItemModeSmithChart.Checked = smithChart;
+            this.menuItemModeSPlot.Checked = !smithChart;
+            foreach (Form window in smithChart ? this.SPlotWindows() : this.SmithChartWindows())
+            {
+                window.Hide();
+            }
+            foreach (Form window in smithChart ? this.SmithChartWindows() : this.SPlotWindows())
+            {
+                if ((window == this.S12W && !SPara.S12Exist) || (window == this.S21W && !SPara.S21Exist))
+                {
+                    window.Hide();
+                }
+                else
+                {
+                    window.Show();
+                }
+            }
+        }
+
+        private void menuItemModeSmithChart_Click(object sender, EventArgs e)
+        {
+            CGlobals.Mode = CConstants.SMITH_CHART;
+            this.ShowModeWindows();
+        }
+
+        private void menuItemModeSPlot_Click(object sender, EventArgs e)
+        {
+            CGlobals.Mode = CConstants.SPLOT;
+            this.ShowModeWindows();
+        }
+
+        /// <summary>
+        /// Opens an S-parameter file in S-plot mode, a design file in Smith chart mode.
+        /// </summary>
+        private void menuItemOpen_Click(object sender, EventArgs e)
+        {
+            if (CGlobals.Mode == CConstants.SMITH_CHART)
+            {
+                OpenFileDialog dialog = new OpenFileDialog();
+                dialog.Filter = "Design files|*.xml";
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    this.menuItemOpenViaArgs(dialog.FileName);
+                }
+                return;
+            }
+            new FrmSParameters(0).ShowDialog();
+            this.ShowModeWindows();
+            this.RaiseUpdateEvent(this);
         }
 
         /// <summary>

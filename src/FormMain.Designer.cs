@@ -7,6 +7,8 @@ namespace Smith_Chart
         {
             this.mainMenu1 = new System.Windows.Forms.MainMenu();
             this.menuFile = new System.Windows.Forms.MenuItem();
+            this.menuItemOpen = new System.Windows.Forms.MenuItem();
+            this.menuItem4 = new System.Windows.Forms.MenuItem();
             this.menuItemExit = new System.Windows.Forms.MenuItem();
             this.menuEdit = new System.Windows.Forms.MenuItem();
             this.menuTools = new System.Windows.Forms.MenuItem();
@@ -16,6 +18,8 @@ namespace Smith_Chart
             this.menuItemZoomOut = new System.Windows.Forms.MenuItem();
             this.menuItemZoom11 = new System.Windows.Forms.MenuItem();
             this.menuItem1 = new System.Windows.Forms.MenuItem();
+            this.menuItemModeSmithChart = new System.Windows.Forms.MenuItem();
+            this.menuItemModeSPlot = new System.Windows.Forms.MenuItem();
             this.menuWindow = new System.Windows.Forms.MenuItem();
             this.menuHelp = new System.Windows.Forms.MenuItem();
             this.menuItemHelpSmith = new System.Windows.Forms.MenuItem();
@@ -46,12 +50,25 @@ namespace Smith_Chart
             // 
             this.menuFile.Index = 0;
             this.menuFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuItemOpen,
+            this.menuItem4,
             this.menuItemExit});
             this.menuFile.Text = "&File";
             // 
+            // menuItemOpen
+            // 
+            this.menuItemOpen.Index = 0;
+            this.menuItemOpen.Text = "&Open...";
+            this.menuItemOpen.Click += new System.EventHandler(this.menuItemOpen_Click);
+            // 
+            // menuItem4
+            // 
+            this.menuItem4.Index = 1;
+            this.menuItem4.Text = "-";
+            // 
             // menuItemExit
             // 
-            this.menuItemExit.Index = 0;
+            this.menuItemExit.Index = 2;
             this.menuItemExit.Text = "E&xit";
             this.menuItemExit.Click += new System.EventHandler(this.menuItemExit_Click);
             // 
@@ -100,7 +117,24 @@ namespace Smith_Chart
             // menuItem1
             // 
             this.menuItem1.Index = 5;
+            this.menuItem1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuItemModeSmithChart,
+            this.menuItemModeSPlot});
             this.menuItem1.Text = "&Mode";
+            // 
+            // menuItemModeSmithChart
+            // 
+            this.menuItemModeSmithChart.Index = 0;
+            this.menuItemModeSmithChart.RadioCheck = true;
+            this.menuItemModeSmithChart.Text = "&Smith chart";
+            this.menuItemModeSmithChart.Click += new System.EventHandler(this.menuItemModeSmithChart_Click);
+            // 
+            // menuItemModeSPlot
+            // 
+            this.menuItemModeSPlot.Index = 1;
+            this.menuItemModeSPlot.RadioCheck = true;
+            this.menuItemModeSPlot.Text = "S-&plot";
+            this.menuItemModeSPlot.Click += new System.EventHandler(this.menuItemModeSPlot_Click);
             // 
             // menuWindow
             // 

@@ -546,7 +546,7 @@ namespace Smith_Chart
         /// <param name="pszYNames"></param>
         /// <param name="iNrY"></param>
         /// <param name="iTextScale"></param>
-        private static void DrawLogPlot(PaintEventArgs e, Graphics gImage, int iOffsetX, int iOffsetY, int iWidth,
+        internal static void DrawLogPlot(PaintEventArgs e, Graphics gImage, int iOffsetX, int iOffsetY, int iWidth,
              int iHeight, float fXmin, float fXmax, float fYmin, float fYmax, string szXName, string[] pszYNames, int iNrY, int iTextScale)
         {
             // iOffsetXleft is the 30 px margin left of the box for the dB labels, and also the 30
@@ -717,7 +717,7 @@ namespace Smith_Chart
        /// <param name="pszYNames"></param>
        /// <param name="iNrY"></param>
        /// <param name="iTextScale"></param>
-        private static void DrawLogPlotToPrinter(PrintPageEventArgs e, Graphics gImage, int iOffsetX, int iOffsetY, int iWidth,
+        internal static void DrawLogPlotToPrinter(PrintPageEventArgs e, Graphics gImage, int iOffsetX, int iOffsetY, int iWidth,
              int iHeight, float fXmin, float fXmax, float fYmin, float fYmax, string szXName, string[] pszYNames, int iNrY, int iTextScale)
         {
             // Same layout as DrawLogPlot, drawn to the page in its default units of a hundredth of

@@ -50,6 +50,38 @@ namespace Smith_Chart.Tests
         }
 
         [Fact]
+        public void SPlotModeShowsTheWindowsOfTheOpenFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "smith-mode-test.s1p");
+            File.WriteAllText(path, "# GHz S MA R 50\n1 0.5 -45\n2 0.4 -90\n");
+            CSPlotFile.SPara.Clear();
+            CSGain.CGainParams.Clear();
+            new CFile().ReadS1PFile(path);
+            File.Delete(path);
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                Application.DoEvents();
+                Form chart = (Form)TestHelpers.Field(form, "SC");
+
+                TestHelpers.Call(form, "menuItemModeSPlot_Click", form, EventArgs.Empty);
+                Application.DoEvents();
+                Assert.Equal(CConstants.SPLOT, CGlobals.Mode);
+                Assert.False(chart.Visible);
+                Assert.True(((Form)TestHelpers.Field(form, "S11W")).Visible);
+                Assert.False(((Form)TestHelpers.Field(form, "S21W")).Visible);
+                Form gainTable = (Form)TestHelpers.Field(form, "GainTable");
+                Assert.Same(form, gainTable.MdiParent);
+                Assert.Equal(2, ((DataGridView)TestHelpers.Field(gainTable, "dataGridView1")).Rows.Count);
+
+                TestHelpers.Call(form, "menuItemModeSmithChart_Click", form, EventArgs.Empty);
+                Assert.True(chart.Visible);
+                Assert.False(gainTable.Visible);
+                Application.Exit();
+            }
+        }
+
+        [Fact]
         public void DesignFileOpensIntoTheLists()
         {
             CSmithChartDesign design = new CSmithChartDesign();
