@@ -116,6 +116,17 @@ namespace Smith_Chart
             this.UpdateEvent += new UpdateHandler(this.ReturnLoss.UpdateBangaloreAirlinesRout);
             this.UpdateEvent += new UpdateHandler(this.GainTable.UpdateBangaloreAirlinesRout);
             this.UpdateEvent += new UpdateHandler(this.GainGraph.UpdateBangaloreAirlinesRout);
+            this.SendPrintCommandToSmithChartCallback = new SendPrintCommandToSmithChart(this.SC.PrintDocument);
+            this.SendPrintCommandToDatapointsOverviewCallback = new SendPrintCommandToDatapointsOverview(this.DataPointsOverview.PrintDocument);
+            this.SendPrintCommandToCirclesOverviewCallback = new SendPrintCommandToCirclesOverview(this.CirclesOverview.PrintDocument);
+            this.SendPrintCommandToS11Callback = new SendPrintCommandToS11(this.S11W.PrintDocument);
+            this.SendPrintCommandToS12Callback = new SendPrintCommandToS12(this.S12W.PrintDocument);
+            this.SendPrintCommandToS21Callback = new SendPrintCommandToS21(this.S21W.PrintDocument);
+            this.SendPrintCommandToS22Callback = new SendPrintCommandToS22(this.S22W.PrintDocument);
+            this.SendPrintCommandToGainTableCallback = new SendPrintCommandToGainTable(this.GainTable.PrintDocument);
+            this.SendPrintCommandToGainGraphCallback = new SendPrintCommandToGainGraph(this.GainGraph.PrintDocument);
+            this.SendPrintCommandToReturnLossGraphCallback = new SendPrintCommandToReturnLossGraph(this.ReturnLoss.PrintDocument);
+            this.SendPrintCommandToFileInfoCallback = new SendPrintCommandToFileInfo(this.InfoWindow.PrintDocument);
             this.ShowModeWindows();
         }
 
@@ -203,15 +214,23 @@ namespace Smith_Chart
         }
 
         /// <summary>
-        /// Reads a design file and puts its lists into CArrayList.
+        /// Reads a design file and puts its lists into CArrayList. The demo version refuses a
+        /// design with more than five datapoints.
         /// </summary>
         public void menuItemOpenViaArgs(string path)
         {
             XmlSerializer serializer = new XmlSerializer(typeof(CSmithChartDesign));
+            CSmithChartDesign design;
             using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
-                this.CopyStaticClass = (CSmithChartDesign)serializer.Deserialize(stream);
+                design = (CSmithChartDesign)serializer.Deserialize(stream);
             }
+            if (CGlobals.bDemoVersion && (design.CDatapoint.Count > 5))
+            {
+                MessageBox.Show("Max. 5 Datapoints allowed.", "Demo version", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            this.CopyStaticClass = design;
             CArrayList.Datapoint = this.CopyStaticClass.CDatapoint;
             CArrayList.Components = this.CopyStaticClass.CComponent;
             CArrayList.Q = this.CopyStaticClass.QList;
@@ -220,8 +239,177 @@ namespace Smith_Chart
             CArrayList.Noise = this.CopyStaticClass.CNoiseList;
             CArrayList.Gain = this.CopyStaticClass.CGainCirclesList;
             CDatapoint.StartDP = 0;
+            CGlobals.SmithNeedToBeSaved = false;
             this.xmlFileName = path;
+            this.AddRecentFile(path);
             this.RaiseUpdateEvent(this);
+        }
+
+        /// <summary>
+        /// Writes the design lists of CArrayList to a design file.
+        /// </summary>
+        private void SaveDesign(string path)
+        {
+            this.CopyStaticClass = new CSmithChartDesign();
+            this.CopyStaticClass.CDatapoint.AddRange(CArrayList.Datapoint);
+            this.CopyStaticClass.CComponent.AddRange(CArrayList.Components);
+            this.CopyStaticClass.QList.AddRange(CArrayList.Q);
+            this.CopyStaticClass.VSWRList.AddRange(CArrayList.VSWR);
+            this.CopyStaticClass.CStabilityCircles.AddRange(CArrayList.Stability);
+            this.CopyStaticClass.CNoiseList.AddRange(CArrayList.Noise);
+            this.CopyStaticClass.CGainCirclesList.AddRange(CArrayList.Gain);
+            XmlSerializer serializer = new XmlSerializer(typeof(CSmithChartDesign));
+            using (StreamWriter writer = new StreamWriter(path))
+            {
+                serializer.Serialize(writer, this.CopyStaticClass);
+            }
+            CGlobals.SmithNeedToBeSaved = false;
+            this.xmlFileName = path;
+            this.AddRecentFile(path);
+        }
+
+        /// <summary>
+        /// Keeps the four newest design files, without repeats, in the recent files menu.
+        /// </summary>
+        private void AddRecentFile(string path)
+        {
+            Queue files = new Queue();
+            foreach (string file in CGlobals.QueueSmithChartFiles)
+            {
+                if (file != path)
+                {
+                    files.Enqueue(file);
+                }
+            }
+            files.Enqueue(path);
+            while (files.Count > 4)
+            {
+                files.Dequeue();
+            }
+            CGlobals.QueueSmithChartFiles = files;
+            this.menuItemRecentFiles.MenuItems.Clear();
+            foreach (string file in files)
+            {
+                this.menuItemRecentFiles.MenuItems.Add(file, new EventHandler(this.menuItemRecentFile_Click));
+            }
+        }
+
+        private void menuItemRecentFile_Click(object sender, EventArgs e)
+        {
+            this.menuItemOpenViaArgs(((MenuItem)sender).Text);
+        }
+
+        private void menuItemNew_Click(object sender, EventArgs e)
+        {
+            CArrayList.Datapoint.Clear();
+            CArrayList.Components.Clear();
+            CArrayList.Q.Clear();
+            CArrayList.VSWR.Clear();
+            CArrayList.Gain.Clear();
+            CArrayList.Stability.Clear();
+            CArrayList.Noise.Clear();
+            CArrayList.Undo.Clear();
+            CDatapoint.StartDP = 0;
+            CGlobals.SmithNeedToBeSaved = false;
+            this.RaiseUpdateEvent(this);
+        }
+
+        private void menuItemSave_Click(object sender, EventArgs e)
+        {
+            // xmlFileName keeps its first value until a design was opened or saved.
+            if (this.xmlFileName != @"C:\serialization.xml")
+            {
+                this.SaveDesign(this.xmlFileName);
+            }
+            else
+            {
+                this.menuItemSaveAs_Click(sender, e);
+            }
+        }
+
+        private void menuItemSaveAs_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "Design files|*.xml";
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                this.SaveDesign(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Unloads the S-parameter file in S-plot mode; empties the design in Smith chart mode.
+        /// </summary>
+        private void menuItemClose_Click(object sender, EventArgs e)
+        {
+            if (CGlobals.Mode == CConstants.SMITH_CHART)
+            {
+                this.menuItemNew_Click(sender, e);
+                return;
+            }
+            CSPlotFile.SNoisePara.Clear();
+            CSGain.CGainParams.Clear();
+            CSPlotFile.SPlotFileOpen = false;
+            CFile.bSPlotFileOpen = false;
+            CGlobals.iSplotFileType = 0;
+            CSPlotFile.SPara.Clear();
+            CSPlotFile.NrOfDataLines = 0;
+            SPara.S11Exist = false;
+            SPara.S12Exist = false;
+            SPara.S21Exist = false;
+            SPara.S22Exist = false;
+            CSPlotFile.CompleteData.Clear();
+            this.ShowModeWindows();
+            this.RaiseUpdateEvent(this);
+        }
+
+        private void menuItemPrint_Click(object sender, EventArgs e)
+        {
+            if ((new FrmSetPrintData().ShowDialog() == DialogResult.OK) && (this.dlgPrintOut.ShowDialog() == DialogResult.OK))
+            {
+                this.printDocument1.Print();
+            }
+        }
+
+        private void menuItemPrintPreview_Click(object sender, EventArgs e)
+        {
+            if (new FrmSetPrintData().ShowDialog() == DialogResult.OK)
+            {
+                this.dlgPreview.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// Copies the window chosen in the copy dialog: the window copies at its next rebuild.
+        /// </summary>
+        private void menuItemCopyToClipboard_Click(object sender, EventArgs e)
+        {
+            if (this.CopyToClipboard.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            switch (CGlobals.iCopyToClipboard)
+            {
+                case (int)CGlobals.CopyToClipboard.ScSmithChart: this.SC.UpdateBangaloreAirlinesRout(this); break;
+                case (int)CGlobals.CopyToClipboard.ScDatapoints: this.DataPointsOverview.UpdateBangaloreAirlinesRout(this); break;
+                case (int)CGlobals.CopyToClipboard.ScCircles: this.CirclesOverview.UpdateBangaloreAirlinesRout(this); break;
+                case (int)CGlobals.CopyToClipboard.SPlotInfo: this.InfoWindow.UpdateBangaloreAirlinesRout(this); break;
+                case (int)CGlobals.CopyToClipboard.SPlotGainTable: this.GainTable.UpdateBangaloreAirlinesRout(this); break;
+                case (int)CGlobals.CopyToClipboard.SPlotGainGraph: this.GainGraph.UpdateBangaloreAirlinesRout(this); break;
+                case (int)CGlobals.CopyToClipboard.SPlotReturnLossGraph: this.ReturnLoss.UpdateBangaloreAirlinesRout(this); break;
+                case (int)CGlobals.CopyToClipboard.SPlotS11: this.S11W.UpdateBangaloreAirlinesRout(this); break;
+                case (int)CGlobals.CopyToClipboard.SPlotS12: this.S12W.UpdateBangaloreAirlinesRout(this); break;
+                case (int)CGlobals.CopyToClipboard.SPlotS21: this.S21W.UpdateBangaloreAirlinesRout(this); break;
+                case (int)CGlobals.CopyToClipboard.SplotS22: this.S22W.UpdateBangaloreAirlinesRout(this); break;
+            }
+        }
+
+        private void menuItemSettings_Click(object sender, EventArgs e)
+        {
+            if (this.SettingsForm.ShowDialog() == DialogResult.OK)
+            {
+                this.RaiseUpdateEvent(this);
+            }
         }
 
         private void menuItemExit_Click(object sender, EventArgs e)
@@ -270,10 +458,54 @@ namespace Smith_Chart
         }
 
         /// <summary>
-        /// Prints one ticked window of the current mode a page, in slot order.
+        /// Prints one ticked window of the current mode a page, in slot order; CGlobals.iPrint
+        /// counts the pages of the current print.
         /// </summary>
         private void ThePrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            int[] slots = (CGlobals.Mode == CConstants.SMITH_CHART) ? new int[] { 0, 1, 2, 3 } : new int[] { 20, 21, 22, 23, 24, 25, 26, 27, 28 };
+            ArrayList ticked = new ArrayList();
+            foreach (int slot in slots)
+            {
+                if ((CGlobals.PrinterArray[slot] == 1) && (this.PrintCallback(slot) != null))
+                {
+                    ticked.Add(slot);
+                }
+            }
+            if (CGlobals.iPrint < ticked.Count)
+            {
+                this.PrintCallback((int)ticked[CGlobals.iPrint]).DynamicInvoke(sender, e);
+            }
+            CGlobals.iPrint++;
+            e.HasMorePages = CGlobals.iPrint < ticked.Count;
+            if (!e.HasMorePages)
+            {
+                CGlobals.iPrint = 0;
+            }
+        }
+
+        /// <summary>
+        /// The print callback of a CGlobals.PrinterArray slot.
+        /// </summary>
+        private Delegate PrintCallback(int slot)
+        {
+            switch (slot)
+            {
+                case 0: return this.SendPrintCommandToSmithChartCallback;
+                case 1: return this.SendPrintCommandToSchematicCallback;
+                case 2:
+                case 24: return this.SendPrintCommandToDatapointsOverviewCallback;
+                case 3: return this.SendPrintCommandToCirclesOverviewCallback;
+                case 20: return this.SendPrintCommandToS11Callback;
+                case 21: return this.SendPrintCommandToS12Callback;
+                case 22: return this.SendPrintCommandToS21Callback;
+                case 23: return this.SendPrintCommandToS22Callback;
+                case 25: return this.SendPrintCommandToGainTableCallback;
+                case 26: return this.SendPrintCommandToGainGraphCallback;
+                case 27: return this.SendPrintCommandToReturnLossGraphCallback;
+                case 28: return this.SendPrintCommandToFileInfoCallback;
+            }
+            return null;
         }
     }
 }

@@ -7,7 +7,18 @@ namespace Smith_Chart
         {
             this.mainMenu1 = new System.Windows.Forms.MainMenu();
             this.menuFile = new System.Windows.Forms.MenuItem();
+            this.menuItemNew = new System.Windows.Forms.MenuItem();
             this.menuItemOpen = new System.Windows.Forms.MenuItem();
+            this.menuItemSave = new System.Windows.Forms.MenuItem();
+            this.menuItemSaveAs = new System.Windows.Forms.MenuItem();
+            this.menuItemClose = new System.Windows.Forms.MenuItem();
+            this.menuItem2 = new System.Windows.Forms.MenuItem();
+            this.menuItemPrintPreview = new System.Windows.Forms.MenuItem();
+            this.menuItemPrint = new System.Windows.Forms.MenuItem();
+            this.menuItem5 = new System.Windows.Forms.MenuItem();
+            this.menuItemRecentFiles = new System.Windows.Forms.MenuItem();
+            this.menuItemCopyToClipboard = new System.Windows.Forms.MenuItem();
+            this.menuItemSettings = new System.Windows.Forms.MenuItem();
             this.menuItem4 = new System.Windows.Forms.MenuItem();
             this.menuItemExit = new System.Windows.Forms.MenuItem();
             this.menuEdit = new System.Windows.Forms.MenuItem();
@@ -50,32 +61,100 @@ namespace Smith_Chart
             // 
             this.menuFile.Index = 0;
             this.menuFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuItemNew,
             this.menuItemOpen,
+            this.menuItemSave,
+            this.menuItemSaveAs,
+            this.menuItemClose,
+            this.menuItem2,
+            this.menuItemPrintPreview,
+            this.menuItemPrint,
+            this.menuItem5,
+            this.menuItemRecentFiles,
             this.menuItem4,
             this.menuItemExit});
             this.menuFile.Text = "&File";
             // 
+            // menuItemNew
+            // 
+            this.menuItemNew.Index = 0;
+            this.menuItemNew.Text = "&New";
+            this.menuItemNew.Click += new System.EventHandler(this.menuItemNew_Click);
+            // 
             // menuItemOpen
             // 
-            this.menuItemOpen.Index = 0;
+            this.menuItemOpen.Index = 1;
             this.menuItemOpen.Text = "&Open...";
             this.menuItemOpen.Click += new System.EventHandler(this.menuItemOpen_Click);
             // 
+            // menuItemSave
+            // 
+            this.menuItemSave.Index = 2;
+            this.menuItemSave.Text = "&Save";
+            this.menuItemSave.Click += new System.EventHandler(this.menuItemSave_Click);
+            // 
+            // menuItemSaveAs
+            // 
+            this.menuItemSaveAs.Index = 3;
+            this.menuItemSaveAs.Text = "Save &as...";
+            this.menuItemSaveAs.Click += new System.EventHandler(this.menuItemSaveAs_Click);
+            // 
+            // menuItemClose
+            // 
+            this.menuItemClose.Index = 4;
+            this.menuItemClose.Text = "&Close";
+            this.menuItemClose.Click += new System.EventHandler(this.menuItemClose_Click);
+            // 
+            // menuItem2
+            // 
+            this.menuItem2.Index = 5;
+            this.menuItem2.Text = "-";
+            // 
+            // menuItemPrintPreview
+            // 
+            this.menuItemPrintPreview.Index = 6;
+            this.menuItemPrintPreview.Text = "Print pre&view...";
+            this.menuItemPrintPreview.Click += new System.EventHandler(this.menuItemPrintPreview_Click);
+            // 
+            // menuItemPrint
+            // 
+            this.menuItemPrint.Index = 7;
+            this.menuItemPrint.Text = "&Print...";
+            this.menuItemPrint.Click += new System.EventHandler(this.menuItemPrint_Click);
+            // 
+            // menuItem5
+            // 
+            this.menuItem5.Index = 8;
+            this.menuItem5.Text = "-";
+            // 
+            // menuItemRecentFiles
+            // 
+            this.menuItemRecentFiles.Index = 9;
+            this.menuItemRecentFiles.Text = "&Recent files";
+            // 
             // menuItem4
             // 
-            this.menuItem4.Index = 1;
+            this.menuItem4.Index = 10;
             this.menuItem4.Text = "-";
             // 
             // menuItemExit
             // 
-            this.menuItemExit.Index = 2;
+            this.menuItemExit.Index = 11;
             this.menuItemExit.Text = "E&xit";
             this.menuItemExit.Click += new System.EventHandler(this.menuItemExit_Click);
             // 
             // menuEdit
             // 
             this.menuEdit.Index = 1;
+            this.menuEdit.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuItemCopyToClipboard});
             this.menuEdit.Text = "&Edit";
+            // 
+            // menuItemCopyToClipboard
+            // 
+            this.menuItemCopyToClipboard.Index = 0;
+            this.menuItemCopyToClipboard.Text = "&Copy to clipboard...";
+            this.menuItemCopyToClipboard.Click += new System.EventHandler(this.menuItemCopyToClipboard_Click);
             // 
             // menuTools
             // 
@@ -85,7 +164,15 @@ namespace Smith_Chart
             // menuExtras
             // 
             this.menuExtras.Index = 3;
+            this.menuExtras.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuItemSettings});
             this.menuExtras.Text = "E&xtras";
+            // 
+            // menuItemSettings
+            // 
+            this.menuItemSettings.Index = 0;
+            this.menuItemSettings.Text = "&Settings...";
+            this.menuItemSettings.Click += new System.EventHandler(this.menuItemSettings_Click);
             // 
             // menuZoom
             // 
@@ -161,6 +248,10 @@ namespace Smith_Chart
             this.menuItemAboutSmithChart.Index = 1;
             this.menuItemAboutSmithChart.Text = "&About";
             this.menuItemAboutSmithChart.Click += new System.EventHandler(this.menuItemAboutSmithChart_Click);
+            // 
+            // printDocument1
+            // 
+            this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.ThePrintDocument_PrintPage);
             // 
             // dlgPreview
             // 

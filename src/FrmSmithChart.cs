@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 
 namespace Smith_Chart
@@ -67,6 +68,20 @@ namespace Smith_Chart
             this.Invalidate();
         }
 
+        /// <summary>
+        /// Prints the chart; CGlobals.PrinterArray slot 12 switches the labels.
+        /// </summary>
+        public void PrintDocument(object sender, PrintPageEventArgs e)
+        {
+            int maxLength = Math.Min(e.MarginBounds.Width, e.MarginBounds.Height) - 60;
+            Bitmap bBitmap1 = new Bitmap(e.MarginBounds.Width, e.MarginBounds.Height);
+            Graphics gImage = Graphics.FromImage(bBitmap1);
+            e.Graphics.DrawString("Smith Chart", CGlobals.font, Brushes.Coral, (int)(e.MarginBounds.Width * 0.6), (int)(e.MarginBounds.Height * 0.05));
+            SC.DrawToPrinter(e, gImage, maxLength, maxLength, 0, e.MarginBounds.Width, e.MarginBounds.Height, CGlobals.PrinterArray[12] == 1);
+            gImage.Dispose();
+            bBitmap1.Dispose();
+        }
+
         private void FrmSmithChart_Paint(object sender, PaintEventArgs e)
         {
             int maxLength = Math.Min(ClientSize.Width, ClientSize.Height) - 60;
@@ -86,6 +101,11 @@ namespace Smith_Chart
             SC.Draw(screen, gImage, maxLength, maxLength, 0, ClientSize.Width, ClientSize.Height, CSettings.GetZPlaneOnOff(), CSettings.GetYPlaneOnOff(), CSettings.GetLabeling());
 
             e.Graphics.DrawImage(bScreen, 0, 0);
+            if (CGlobals.iCopyToClipboard == (int)CGlobals.CopyToClipboard.ScSmithChart)
+            {
+                Clipboard.SetImage(bScreen);
+                CGlobals.iCopyToClipboard = (int)CGlobals.CopyToClipboard.Nothing;
+            }
             gScreen.Dispose();
             bScreen.Dispose();
             gImage.Dispose();

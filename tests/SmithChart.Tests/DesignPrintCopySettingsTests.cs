@@ -1,0 +1,152 @@
+using System;
+using System.Collections;
+using System.Drawing.Printing;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Smith_Chart.Tests
+{
+    public class DesignPrintCopySettingsTests
+    {
+        /// <summary>
+        /// Runs action on the first open form of type T once a modal loop shows it.
+        /// </summary>
+        private static void WhenShown<T>(Action<T> action) where T : Form
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form is T && form.Visible)
+                    {
+                        timer.Stop();
+                        action((T)form);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        private static void FillDesign(int datapoints)
+        {
+            CArrayList.Datapoint.Clear();
+            for (int i = 0; i < datapoints; i++)
+            {
+                CArrayList.Datapoint.Add(new CDatapoint { R = 10 * (i + 1), X = 5, Frequency = 1e9, IsRealDP = 1, IndexOfDP = i });
+            }
+            CArrayList.Components.Clear();
+            CArrayList.Components.Add(new CElement { Typ = (int)EIdentElement.IdentLine, Value = 0.125, LineImp = 50 });
+            CArrayList.Q.Clear();
+            CArrayList.Q.Add("2");
+            CArrayList.VSWR.Clear();
+            CArrayList.VSWR.Add("1.5");
+            CArrayList.Gain.Clear();
+            CArrayList.Stability.Clear();
+            CArrayList.Noise.Clear();
+            CArrayList.Noise.Add(new CNoise { NF = 3 });
+        }
+
+        [Fact]
+        public void SavedDesignOpensAgainAndTheDemoRefusesSixDatapoints()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "smith-save-test.xml");
+            using (FormMain form = new FormMain())
+            {
+                FillDesign(2);
+                TestHelpers.Call(form, "SaveDesign", path);
+                TestHelpers.Call(form, "menuItemNew_Click", form, EventArgs.Empty);
+                Assert.Empty(CArrayList.Datapoint);
+
+                form.menuItemOpenViaArgs(path);
+                Assert.Equal(2, CArrayList.Datapoint.Count);
+                Assert.Equal(20, ((CDatapoint)CArrayList.Datapoint[1]).R);
+                Assert.Equal(0.125, ((CElement)CArrayList.Components[0]).Value);
+                Assert.Equal("1.5", CArrayList.VSWR[0]);
+                Assert.Equal(3, ((CNoise)CArrayList.Noise[0]).NF);
+                Assert.Contains(path, CGlobals.QueueSmithChartFiles.ToArray());
+
+                FillDesign(6);
+                TestHelpers.Call(form, "SaveDesign", path);
+                FillDesign(1);
+                CGlobals.bDemoVersion = true;
+                WhenShown<Form>(box => box.Close());
+                form.menuItemOpenViaArgs(path);
+                Assert.Single(CArrayList.Datapoint);
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void PrintGivesEachTickedWindowAPage()
+        {
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                Application.DoEvents();
+                ArrayList printed = new ArrayList();
+                typeof(FormMain).GetField("SendPrintCommandToSmithChartCallback", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(form, new SendPrintCommandToSmithChart((s, e) => printed.Add(0)));
+                typeof(FormMain).GetField("SendPrintCommandToCirclesOverviewCallback", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(form, new SendPrintCommandToCirclesOverview((s, e) => printed.Add(3)));
+                Array.Clear(CGlobals.PrinterArray, 0, CGlobals.PrinterArray.Length);
+                CGlobals.PrinterArray[0] = 1;
+                CGlobals.PrinterArray[3] = 1;
+
+                PrintDocument document = (PrintDocument)TestHelpers.Field(form, "printDocument1");
+                document.PrintController = new PreviewPrintController();
+                document.Print();
+
+                Assert.Equal(new object[] { 0, 3 }, printed.ToArray());
+                Assert.Equal(0, CGlobals.iPrint);
+                Application.Exit();
+            }
+        }
+
+        [Fact]
+        public void CopyDialogChoiceReachesTheGainTable()
+        {
+            File.WriteAllText("copy-test.s2p", "# GHz S MA R 50\n1 0.5 -45 4 90 0.1 30 0.5 0\n");
+            CSPlotFile.SPara.Clear();
+            CSGain.CGainParams.Clear();
+            new CFile().ReadSPLOTFile("copy-test.s2p");
+            File.Delete("copy-test.s2p");
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                CGlobals.Mode = CConstants.SPLOT;
+                WhenShown<FrmCopyToClipboard>(dialog =>
+                {
+                    ((ListBox)TestHelpers.Field(dialog, "listBox1")).SelectedItem = CGlobals.CopyToClipboard.SPlotGainTable;
+                    TestHelpers.Call(dialog, "buttonOK_Click", dialog, EventArgs.Empty);
+                });
+                TestHelpers.Call(form, "menuItemCopyToClipboard_Click", form, EventArgs.Empty);
+
+                Assert.Equal(0, CGlobals.iCopyToClipboard);
+                Assert.StartsWith("f [GHz]\tK", Clipboard.GetText());
+                Application.Exit();
+            }
+        }
+
+        [Fact]
+        public void SettingsOkSwitchesAndSetsTheReferenceImpedance()
+        {
+            CSettings.SetYPlaneOnOff(false);
+            using (FrmSettings dialog = new FrmSettings())
+            {
+                dialog.Show();
+                CheckBox[] boxes = (CheckBox[])TestHelpers.Field(dialog, "checkBoxes");
+                boxes[2].Checked = true;
+                ((TextBox)TestHelpers.Field(dialog, "textBoxZ0")).Text = "75";
+                TestHelpers.Call(dialog, "buttonOK_Click", dialog, EventArgs.Empty);
+            }
+            Assert.True(CSettings.GetYPlaneOnOff());
+            Assert.Equal(75, CElement.Z0);
+            Settings.Default.DefaultZ0 = 50;
+            Settings.Default.Save();
+        }
+    }
+}
