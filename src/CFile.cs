@@ -39,9 +39,9 @@ namespace Smith_Chart
             bool optionLineRead = false;
             bool noiseBlock = false;
             ArrayList numbers = new ArrayList();
-            BeginRead(path);
+            string[] lines = BeginRead(path);
 
-            foreach (string completeLine in CSPlotFile.CompleteData)
+            foreach (string completeLine in lines)
             {
                 string line = completeLine;
                 if (line.IndexOf('!') >= 0)
@@ -139,9 +139,9 @@ namespace Smith_Chart
             ArrayList blocks = new ArrayList();
             ArrayList block = null;
             bool varList = false;
-            BeginRead(path);
+            string[] lines = BeginRead(path);
 
-            foreach (string completeLine in CSPlotFile.CompleteData)
+            foreach (string completeLine in lines)
             {
                 string line = completeLine.Trim().ToUpperInvariant();
                 string[] tokens = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
@@ -231,9 +231,9 @@ namespace Smith_Chart
         {
             CGlobals.Format = "MA";
             double rref = 50;
-            BeginRead(path);
+            string[] lines = BeginRead(path);
 
-            foreach (string line in CSPlotFile.CompleteData)
+            foreach (string line in lines)
             {
                 Match z0 = Regex.Match(line, @"Z0\s*=\s*([0-9.]+)", RegexOptions.IgnoreCase);
                 if (z0.Success)
@@ -255,10 +255,15 @@ namespace Smith_Chart
             EndRead(6, rref);
         }
 
-        private static void BeginRead(string path)
+        /// <summary>
+        /// Keeps the path and the lines of the file, and returns the lines.
+        /// </summary>
+        private static string[] BeginRead(string path)
         {
+            string[] lines = File.ReadAllLines(path);
             CSPlotFile.FileName = path;
-            CSPlotFile.CompleteData.AddRange(File.ReadAllLines(path));
+            CSPlotFile.CompleteData.AddRange(lines);
+            return lines;
         }
 
         private static void EndRead(int freqUnit, double rref)

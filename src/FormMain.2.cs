@@ -99,6 +99,20 @@ namespace Smith_Chart
                 this.toolStripStatusLabelLic.Text = (string)CGlobalFunctions.GetLicenceText()[0];
             }
 
+            this.schematic = new FrmSchematic();
+            this.schematic.MdiParent = this;
+            this.DataPointsOverview.MdiParent = this;
+            this.CW.Owner = this;
+            // Smith chart mode layout: the chart fills the client area, the overviews lie along
+            // its bottom and the schematic at its top right.
+            Size client = this.SC.Parent.ClientSize;
+            this.DataPointsOverview.SetBounds(0, client.Height * 3 / 4, client.Width / 2, client.Height / 4);
+            this.schematic.SetBounds(client.Width * 2 / 3, 0, client.Width / 3, client.Height / 4);
+            this.CW.Location = new Point(this.Left + 20, this.Top + 100);
+            this.SC.SetParameterValueCallback = new SetParameterValueDelegate(this.CW.SetParamValueCallbackFn);
+            this.DataPointsOverview.UpdateEvent += new FrmDataPointsOverview.UpdateHandler(this.RaiseUpdateEvent);
+            this.UpdateEvent += new UpdateHandler(this.DataPointsOverview.UpdateBangaloreAirlinesRout);
+            this.UpdateEvent += new UpdateHandler(this.schematic.UpdateBangaloreAirlinesRout);
             this.S11W = new FrmS11();
             this.S12W = new FrmS12();
             this.S21W = new FrmS21();
@@ -117,6 +131,7 @@ namespace Smith_Chart
             this.UpdateEvent += new UpdateHandler(this.GainTable.UpdateBangaloreAirlinesRout);
             this.UpdateEvent += new UpdateHandler(this.GainGraph.UpdateBangaloreAirlinesRout);
             this.SendPrintCommandToSmithChartCallback = new SendPrintCommandToSmithChart(this.SC.PrintDocument);
+            this.SendPrintCommandToSchematicCallback = new SendPrintCommandToSchematic(this.schematic.PrintDocument);
             this.SendPrintCommandToDatapointsOverviewCallback = new SendPrintCommandToDatapointsOverview(this.DataPointsOverview.PrintDocument);
             this.SendPrintCommandToCirclesOverviewCallback = new SendPrintCommandToCirclesOverview(this.CirclesOverview.PrintDocument);
             this.SendPrintCommandToS11Callback = new SendPrintCommandToS11(this.S11W.PrintDocument);
@@ -132,7 +147,7 @@ namespace Smith_Chart
 
         private Form[] SmithChartWindows()
         {
-            return new Form[] { this.SC };
+            return new Form[] { this.SC, this.DataPointsOverview, this.schematic, this.CW };
         }
 
         private Form[] SPlotWindows()
@@ -147,6 +162,7 @@ namespace Smith_Chart
         private void ShowModeWindows()
         {
             bool smithChart = (CGlobals.Mode == CConstants.SMITH_CHART);
+            this.bar1.Visible = smithChart;
             this.menuItemModeSmithChart.Checked = smithChart;
             this.menuItemModeSPlot.Checked = !smithChart;
             foreach (Form window in smithChart ? this.SPlotWindows() : this.SmithChartWindows())
@@ -391,6 +407,7 @@ namespace Smith_Chart
             switch (CGlobals.iCopyToClipboard)
             {
                 case (int)CGlobals.CopyToClipboard.ScSmithChart: this.SC.UpdateBangaloreAirlinesRout(this); break;
+                case (int)CGlobals.CopyToClipboard.ScSchematic: this.schematic.UpdateBangaloreAirlinesRout(this); break;
                 case (int)CGlobals.CopyToClipboard.ScDatapoints: this.DataPointsOverview.UpdateBangaloreAirlinesRout(this); break;
                 case (int)CGlobals.CopyToClipboard.ScCircles: this.CirclesOverview.UpdateBangaloreAirlinesRout(this); break;
                 case (int)CGlobals.CopyToClipboard.SPlotInfo: this.InfoWindow.UpdateBangaloreAirlinesRout(this); break;
@@ -402,6 +419,76 @@ namespace Smith_Chart
                 case (int)CGlobals.CopyToClipboard.SPlotS21: this.S21W.UpdateBangaloreAirlinesRout(this); break;
                 case (int)CGlobals.CopyToClipboard.SplotS22: this.S22W.UpdateBangaloreAirlinesRout(this); break;
             }
+        }
+
+        private void buttonItemDatapoint_Click(object sender, EventArgs e)
+        {
+            this.DataPoint.ShowDialog();
+            this.RaiseUpdateEvent(this);
+        }
+
+        private void buttonItemImportS11_Click(object sender, EventArgs e)
+        {
+            new FrmSParameters(11).ShowDialog();
+            this.RaiseUpdateEvent(this);
+        }
+
+        private void buttonItemImportS22_Click(object sender, EventArgs e)
+        {
+            new FrmSParameters(22).ShowDialog();
+            this.RaiseUpdateEvent(this);
+        }
+
+        private void buttonItemRLCParallel_Click(object sender, EventArgs e)
+        {
+            new FrmRLCParallel().ShowDialog();
+            this.RaiseUpdateEvent(this);
+        }
+
+        private void buttonItemEditElement_Click(object sender, EventArgs e)
+        {
+            this.EditElement.ShowDialog();
+            this.RaiseUpdateEvent(this);
+        }
+
+        /// <summary>
+        /// Moves the last element and its TP datapoint to CArrayList.Undo.
+        /// </summary>
+        private void menuItemUndo_Click(object sender, EventArgs e)
+        {
+            if (CArrayList.Components.Count == 0)
+            {
+                return;
+            }
+            int last = CArrayList.Components.Count - 1;
+            int testpoint = CArrayList.Datapoint.Count - 1;
+            while (((CDatapoint)CArrayList.Datapoint[testpoint]).IsRealDP != 0)
+            {
+                testpoint--;
+            }
+            CArrayList.Undo.Add(CArrayList.Components[last]);
+            CArrayList.Undo.Add(CArrayList.Datapoint[testpoint]);
+            CArrayList.Components.RemoveAt(last);
+            CArrayList.Datapoint.RemoveAt(testpoint);
+            CGlobals.SmithNeedToBeSaved = true;
+            this.RaiseUpdateEvent(this);
+        }
+
+        /// <summary>
+        /// Puts the last undone element and its TP datapoint back.
+        /// </summary>
+        private void menuItemRedo_Click(object sender, EventArgs e)
+        {
+            if (CArrayList.Undo.Count < 2)
+            {
+                return;
+            }
+            int last = CArrayList.Undo.Count - 2;
+            CArrayList.Components.Add(CArrayList.Undo[last]);
+            CArrayList.Datapoint.Add(CArrayList.Undo[last + 1]);
+            CArrayList.Undo.RemoveRange(last, 2);
+            CGlobals.SmithNeedToBeSaved = true;
+            this.RaiseUpdateEvent(this);
         }
 
         private void menuItemSettings_Click(object sender, EventArgs e)

@@ -18,6 +18,15 @@ namespace Smith_Chart
             this.menuItem5 = new System.Windows.Forms.MenuItem();
             this.menuItemRecentFiles = new System.Windows.Forms.MenuItem();
             this.menuItemCopyToClipboard = new System.Windows.Forms.MenuItem();
+            this.menuItemUndo = new System.Windows.Forms.MenuItem();
+            this.menuItemRedo = new System.Windows.Forms.MenuItem();
+            this.menuItem13 = new System.Windows.Forms.MenuItem();
+            this.bar1 = new DevComponents.DotNetBar.Bar();
+            this.buttonItem1 = new DevComponents.DotNetBar.ButtonItem();
+            this.buttonItem2 = new DevComponents.DotNetBar.ButtonItem();
+            this.buttonItem3 = new DevComponents.DotNetBar.ButtonItem();
+            this.buttonItem4 = new DevComponents.DotNetBar.ButtonItem();
+            this.buttonItem5 = new DevComponents.DotNetBar.ButtonItem();
             this.menuItemSettings = new System.Windows.Forms.MenuItem();
             this.menuItem4 = new System.Windows.Forms.MenuItem();
             this.menuItemExit = new System.Windows.Forms.MenuItem();
@@ -147,12 +156,32 @@ namespace Smith_Chart
             // 
             this.menuEdit.Index = 1;
             this.menuEdit.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuItemUndo,
+            this.menuItemRedo,
+            this.menuItem13,
             this.menuItemCopyToClipboard});
             this.menuEdit.Text = "&Edit";
             // 
+            // menuItemUndo
+            // 
+            this.menuItemUndo.Index = 0;
+            this.menuItemUndo.Text = "&Undo";
+            this.menuItemUndo.Click += new System.EventHandler(this.menuItemUndo_Click);
+            // 
+            // menuItemRedo
+            // 
+            this.menuItemRedo.Index = 1;
+            this.menuItemRedo.Text = "&Redo";
+            this.menuItemRedo.Click += new System.EventHandler(this.menuItemRedo_Click);
+            // 
+            // menuItem13
+            // 
+            this.menuItem13.Index = 2;
+            this.menuItem13.Text = "-";
+            // 
             // menuItemCopyToClipboard
             // 
-            this.menuItemCopyToClipboard.Index = 0;
+            this.menuItemCopyToClipboard.Index = 3;
             this.menuItemCopyToClipboard.Text = "&Copy to clipboard...";
             this.menuItemCopyToClipboard.Click += new System.EventHandler(this.menuItemCopyToClipboard_Click);
             // 
@@ -259,6 +288,52 @@ namespace Smith_Chart
             this.dlgPreview.Name = "dlgPreview";
             this.dlgPreview.Visible = false;
             // 
+            // bar1
+            // 
+            this.bar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.bar1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.buttonItem1,
+            this.buttonItem2,
+            this.buttonItem3,
+            this.buttonItem4,
+            this.buttonItem5});
+            this.bar1.Name = "bar1";
+            this.bar1.Text = "Smith chart";
+            // 
+            // buttonItem1
+            // 
+            this.buttonItem1.Name = "buttonItem1";
+            this.buttonItem1.Text = "Datapoint";
+            this.buttonItem1.Click += new System.EventHandler(this.buttonItemDatapoint_Click);
+            // 
+            // buttonItem2
+            // 
+            this.buttonItem2.Name = "buttonItem2";
+            this.buttonItem2.Text = "Import S11";
+            this.buttonItem2.Click += new System.EventHandler(this.buttonItemImportS11_Click);
+            // 
+            // buttonItem3
+            // 
+            this.buttonItem3.Name = "buttonItem3";
+            this.buttonItem3.Text = "Import S22";
+            this.buttonItem3.Click += new System.EventHandler(this.buttonItemImportS22_Click);
+            // 
+            // buttonItem4
+            // 
+            this.buttonItem4.Name = "buttonItem4";
+            this.buttonItem4.Text = "RLC parallel";
+            this.buttonItem4.Click += new System.EventHandler(this.buttonItemRLCParallel_Click);
+            // 
+            // buttonItem5
+            // 
+            this.buttonItem5.Name = "buttonItem5";
+            this.buttonItem5.Text = "Edit element";
+            this.buttonItem5.Click += new System.EventHandler(this.buttonItemEditElement_Click);
+            // 
+            // dotNetBarManager1
+            // 
+            this.dotNetBarManager1.Bars.Add(this.bar1);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -277,6 +352,7 @@ namespace Smith_Chart
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
             this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.Controls.Add(this.bar1);
             this.Controls.Add(this.statusStrip1);
             this.IsMdiContainer = true;
             this.Menu = this.mainMenu1;

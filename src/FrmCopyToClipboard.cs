@@ -77,8 +77,7 @@ namespace Smith_Chart
             foreach (CGlobals.CopyToClipboard window in Enum.GetValues(typeof(CGlobals.CopyToClipboard)))
             {
                 bool smithChartWindow = (window <= CGlobals.CopyToClipboard.ScCircles);
-                if ((window != CGlobals.CopyToClipboard.Nothing) && (window != CGlobals.CopyToClipboard.ScSchematic)
-                    && (smithChartWindow == (CGlobals.Mode == CConstants.SMITH_CHART)))
+                if ((window != CGlobals.CopyToClipboard.Nothing) && (smithChartWindow == (CGlobals.Mode == CConstants.SMITH_CHART)))
                 {
                     listBox1.Items.Add(window);
                 }

@@ -14,6 +14,11 @@ namespace Smith_Chart
 
         private CSmithChart SC = new CSmithChart();
 
+        /// <summary>
+        /// Receives the impedance under the cursor; FormMain points it at the cursor window.
+        /// </summary>
+        public SetParameterValueDelegate SetParameterValueCallback;
+
         public FrmSmithChart()
         {
             InitializeComponent();
@@ -49,6 +54,7 @@ namespace Smith_Chart
             this.Load += new System.EventHandler(this.FrmSmithChart_Load);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.FrmSmithChart_Paint);
             this.Resize += new System.EventHandler(this.FrmSmithChart_Resize);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FrmSmithChart_MouseMove);
             this.ResumeLayout(false);
         }
         #endregion
@@ -78,8 +84,75 @@ namespace Smith_Chart
             Graphics gImage = Graphics.FromImage(bBitmap1);
             e.Graphics.DrawString("Smith Chart", CGlobals.font, Brushes.Coral, (int)(e.MarginBounds.Width * 0.6), (int)(e.MarginBounds.Height * 0.05));
             SC.DrawToPrinter(e, gImage, maxLength, maxLength, 0, e.MarginBounds.Width, e.MarginBounds.Height, CGlobals.PrinterArray[12] == 1);
+            DrawDesign(e.Graphics, CGlobals.PrinterArray[6] == 1, CGlobals.PrinterArray[12] == 1);
             gImage.Dispose();
             bBitmap1.Dispose();
+        }
+
+        /// <summary>
+        /// The chart point of an impedance, relative to the chart centre: Γ = (Z/Z0 − 1)/(Z/Z0 + 1), y up.
+        /// </summary>
+        private PointF ChartPoint(double R, double X)
+        {
+            CComplex z = new CComplex(R / CElement.Z0, X / CElement.Z0);
+            CComplex gamma = CComplex.CSub(z, 1) / CComplex.CAdd(z, 1);
+            return new PointF((float)(gamma.x * SC.Radius), (float)(-gamma.y * SC.Radius));
+        }
+
+        /// <summary>
+        /// Draws the elements as lines from their begin to their end impedance, then the
+        /// datapoints with their labels; the start datapoint is filled.
+        /// </summary>
+        private void DrawDesign(Graphics g, bool bElements, bool bLabels)
+        {
+            if (bElements)
+            {
+                Pen elementPen = new Pen(CColors.ElementLines, CLineWidth.ElementLines);
+                foreach (CElement element in CArrayList.Components)
+                {
+                    g.DrawLine(elementPen, ChartPoint(element.Rbegin, element.Xbegin), ChartPoint(element.Rend, element.Xend));
+                }
+            }
+            Pen datapointPen = new Pen(CColors.ZPlane, CLineWidth.Datapoints);
+            for (int i = 0; i < CArrayList.Datapoint.Count; i++)
+            {
+                CDatapoint datapoint = (CDatapoint)CArrayList.Datapoint[i];
+                PointF point = ChartPoint(datapoint.R, datapoint.X);
+                if (CSettings.GetConnectDatapoints() && (i > 0))
+                {
+                    CDatapoint previous = (CDatapoint)CArrayList.Datapoint[i - 1];
+                    g.DrawLine(datapointPen, ChartPoint(previous.R, previous.X), point);
+                }
+                if (i == CDatapoint.StartDP)
+                {
+                    g.FillEllipse(Brushes.Blue, point.X - 4, point.Y - 4, 8, 8);
+                }
+                g.DrawEllipse(datapointPen, point.X - 4, point.Y - 4, 8, 8);
+                bool bReal = (datapoint.IsRealDP == 1);
+                if (bLabels && (bReal ? CSettings.GetDPLabels() : CSettings.GetTPLabels()))
+                {
+                    g.DrawString(string.Format(bReal ? "DP {0}" : "TP {0}", datapoint.IndexOfDP + 1), CGlobals.font, Brushes.Black, point.X + 5, point.Y + 5);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sends the impedance under the cursor; outside the chart nothing is sent.
+        /// </summary>
+        private void FrmSmithChart_MouseMove(object sender, MouseEventArgs e)
+        {
+            if ((SetParameterValueCallback == null) || (SC.Radius <= 0))
+            {
+                return;
+            }
+            CComplex gamma = new CComplex((double)(e.X - ClientSize.Width / 2) / SC.Radius, -(double)(e.Y - ClientSize.Height / 2) / SC.Radius);
+            double reflex = CComplex.cabs(gamma);
+            if (reflex > 1)
+            {
+                return;
+            }
+            CComplex z = CComplex.CMul(CComplex.CAdd(1, gamma) / CComplex.CSub(1, gamma), CElement.Z0);
+            SetParameterValueCallback(z.x, z.y, CMath.G_(z.x, z.y), -CMath.B_(z.x, z.y), Math.Atan2(gamma.y, gamma.x) * 180 / Math.PI, reflex);
         }
 
         private void FrmSmithChart_Paint(object sender, PaintEventArgs e)
@@ -99,6 +172,8 @@ namespace Smith_Chart
             gImage.TranslateTransform(ClientSize.Width / 2, ClientSize.Height / 2);
 
             SC.Draw(screen, gImage, maxLength, maxLength, 0, ClientSize.Width, ClientSize.Height, CSettings.GetZPlaneOnOff(), CSettings.GetYPlaneOnOff(), CSettings.GetLabeling());
+            DrawDesign(gScreen, true, true);
+            DrawDesign(gImage, true, true);
 
             e.Graphics.DrawImage(bScreen, 0, 0);
             if (CGlobals.iCopyToClipboard == (int)CGlobals.CopyToClipboard.ScSmithChart)

@@ -21,6 +21,7 @@ namespace Smith_Chart
         /// </summary>
         public static ArrayList Frequency()
         {
+            frequency.Clear();
             frequency.Add("GHz");
             frequency.Add("MHz");
             frequency.Add("KHz");
@@ -29,6 +30,7 @@ namespace Smith_Chart
         }
         public static ArrayList Induktivitaet()
         {
+            induktivitaet.Clear();
             induktivitaet.Add("H");
             induktivitaet.Add("mH");
             induktivitaet.Add("uH");
@@ -39,6 +41,7 @@ namespace Smith_Chart
         }
         public static ArrayList Kapazitaet()
         {
+            kapazitaet.Clear();
             kapazitaet.Add("F");
             kapazitaet.Add("mF");
             kapazitaet.Add("uF");
@@ -49,6 +52,7 @@ namespace Smith_Chart
         }
         public static ArrayList Widerstand()
         {
+            widerstand.Clear();
             widerstand.Add("Ohm");
             widerstand.Add("kOhm");
             widerstand.Add("MOhm");

@@ -10,9 +10,9 @@ namespace Smith_Chart.Tests
     public class DesignPrintCopySettingsTests
     {
         /// <summary>
-        /// Runs action on the first open form of type T once a modal loop shows it.
+        /// Runs action on the first open form of type T named name once a modal loop shows it.
         /// </summary>
-        private static void WhenShown<T>(Action<T> action) where T : Form
+        internal static void WhenShown<T>(string name, Action<T> action) where T : Form
         {
             Timer timer = new Timer();
             timer.Interval = 100;
@@ -20,7 +20,7 @@ namespace Smith_Chart.Tests
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form is T && form.Visible)
+                    if (form is T && form.Visible && (form.GetType().Name == name))
                     {
                         timer.Stop();
                         action((T)form);
@@ -73,7 +73,7 @@ namespace Smith_Chart.Tests
                 TestHelpers.Call(form, "SaveDesign", path);
                 FillDesign(1);
                 CGlobals.bDemoVersion = true;
-                WhenShown<Form>(box => box.Close());
+                WhenShown<Form>("MessageBoxForm", box => box.Close());
                 form.menuItemOpenViaArgs(path);
                 Assert.Single(CArrayList.Datapoint);
             }
@@ -118,7 +118,7 @@ namespace Smith_Chart.Tests
             {
                 form.Show();
                 CGlobals.Mode = CConstants.SPLOT;
-                WhenShown<FrmCopyToClipboard>(dialog =>
+                WhenShown<FrmCopyToClipboard>("FrmCopyToClipboard", dialog =>
                 {
                     ((ListBox)TestHelpers.Field(dialog, "listBox1")).SelectedItem = CGlobals.CopyToClipboard.SPlotGainTable;
                     TestHelpers.Call(dialog, "buttonOK_Click", dialog, EventArgs.Empty);

@@ -72,7 +72,7 @@ namespace Smith_Chart.Tests
                 Assert.False(((Form)TestHelpers.Field(form, "S21W")).Visible);
                 Form gainTable = (Form)TestHelpers.Field(form, "GainTable");
                 Assert.Same(form, gainTable.MdiParent);
-                Assert.Equal(2, ((DataGridView)TestHelpers.Field(gainTable, "dataGridView1")).Rows.Count);
+                Assert.Equal("2", ((DataGridView)TestHelpers.Field(gainTable, "dataGridView1")).Rows[1].Cells[0].Value);
 
                 TestHelpers.Call(form, "menuItemModeSmithChart_Click", form, EventArgs.Empty);
                 Assert.True(chart.Visible);
