@@ -143,6 +143,8 @@ namespace Smith_Chart
             this.SendPrintCommandToReturnLossGraphCallback = new SendPrintCommandToReturnLossGraph(this.ReturnLoss.PrintDocument);
             this.SendPrintCommandToFileInfoCallback = new SendPrintCommandToFileInfo(this.InfoWindow.PrintDocument);
             this.ShowModeWindows();
+            // A design given on the command line was read before the windows listened.
+            this.RaiseUpdateEvent(this);
         }
 
         private Form[] SmithChartWindows()
