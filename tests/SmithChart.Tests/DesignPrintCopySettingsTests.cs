@@ -10,9 +10,10 @@ namespace Smith_Chart.Tests
     public class DesignPrintCopySettingsTests
     {
         /// <summary>
-        /// Runs action on the first open form of type T named name once a modal loop shows it.
+        /// Runs action on the open form of type T named name once a modal loop shows it, until
+        /// the action says it is done.
         /// </summary>
-        internal static void WhenShown<T>(string name, Action<T> action) where T : Form
+        internal static void WhenShown<T>(string name, Predicate<T> action) where T : Form
         {
             Timer timer = new Timer();
             timer.Interval = 100;
@@ -20,10 +21,9 @@ namespace Smith_Chart.Tests
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form is T && form.Visible && (form.GetType().Name == name))
+                    if (form is T && form.Visible && (form.GetType().Name == name) && action((T)form))
                     {
                         timer.Stop();
-                        action((T)form);
                         return;
                     }
                 }
@@ -73,7 +73,7 @@ namespace Smith_Chart.Tests
                 TestHelpers.Call(form, "SaveDesign", path);
                 FillDesign(1);
                 CGlobals.bDemoVersion = true;
-                WhenShown<Form>("MessageBoxForm", box => box.Close());
+                WhenShown<Form>("MessageBoxForm", box => { box.Close(); return true; });
                 form.menuItemOpenViaArgs(path);
                 Assert.Single(CArrayList.Datapoint);
             }
@@ -102,7 +102,6 @@ namespace Smith_Chart.Tests
 
                 Assert.Equal(new object[] { 0, 3 }, printed.ToArray());
                 Assert.Equal(0, CGlobals.iPrint);
-                Application.Exit();
             }
         }
 
@@ -122,12 +121,12 @@ namespace Smith_Chart.Tests
                 {
                     ((ListBox)TestHelpers.Field(dialog, "listBox1")).SelectedItem = CGlobals.CopyToClipboard.SPlotGainTable;
                     TestHelpers.Call(dialog, "buttonOK_Click", dialog, EventArgs.Empty);
+                    return true;
                 });
                 TestHelpers.Call(form, "menuItemCopyToClipboard_Click", form, EventArgs.Empty);
 
                 Assert.Equal(0, CGlobals.iCopyToClipboard);
                 Assert.StartsWith("f [GHz]\tK", Clipboard.GetText());
-                Application.Exit();
             }
         }
 

@@ -22,7 +22,6 @@ namespace Smith_Chart.Tests
                 Assert.True(chart.Visible);
                 Assert.Equal(CConstants.SMITH_CHART, CGlobals.Mode);
                 Assert.Equal("Demo version", ((ToolStripStatusLabel)TestHelpers.Field(form, "toolStripStatusLabelLic")).Text);
-                form.Close();
             }
         }
 
@@ -45,7 +44,6 @@ namespace Smith_Chart.Tests
                 Assert.Equal(CConstants.MIN_ZOOM, CGlobals.fZoomfactor);
                 TestHelpers.Call(form, "menuItemZoom11_Click", form, EventArgs.Empty);
                 Assert.Equal(1.0, CGlobals.fZoomfactor);
-                form.Close();
             }
         }
 
@@ -77,7 +75,6 @@ namespace Smith_Chart.Tests
                 TestHelpers.Call(form, "menuItemModeSmithChart_Click", form, EventArgs.Empty);
                 Assert.True(chart.Visible);
                 Assert.False(gainTable.Visible);
-                Application.Exit();
             }
         }
 

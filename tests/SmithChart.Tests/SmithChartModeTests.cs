@@ -52,7 +52,7 @@ namespace Smith_Chart.Tests
                     Enter(dialog, "0.02", "0");
                 }
                 Assert.Equal(5, CArrayList.Datapoint.Count);
-                DesignPrintCopySettingsTests.WhenShown<Form>("MessageBoxForm", box => box.Close());
+                DesignPrintCopySettingsTests.WhenShown<Form>("MessageBoxForm", box => { box.Close(); return true; });
                 Enter(dialog, "0.02", "0");
                 Assert.Equal(5, CArrayList.Datapoint.Count);
             }
@@ -73,9 +73,15 @@ namespace Smith_Chart.Tests
                 DesignPrintCopySettingsTests.WhenShown<FrmSParameters>("FrmSParameters", shown =>
                 {
                     DataGridView grid = (DataGridView)TestHelpers.Field(shown, "dataGridView1");
+                    if (grid.Rows.Count < 2)
+                    {
+                        return false;
+                    }
+                    grid.ClearSelection();
                     grid.Rows[0].Selected = true;
                     grid.Rows[1].Selected = true;
                     TestHelpers.Call(shown, "button1_Click", shown, EventArgs.Empty);
+                    return true;
                 });
                 dialog.ShowDialog();
             }
@@ -141,7 +147,6 @@ namespace Smith_Chart.Tests
                 double r = 50 * (1 + gamma) / (1 - gamma);
                 FrmCurrentPoint cursor = (FrmCurrentPoint)TestHelpers.Field(form, "CW");
                 Assert.Equal(string.Format("({0:0.00}+j0.00)Ω", r), ((TextBox)TestHelpers.Field(cursor, "tbCurrentPointZ")).Text);
-                Application.Exit();
             }
         }
     }
