@@ -102,17 +102,23 @@ namespace Smith_Chart
             this.schematic = new FrmSchematic();
             this.schematic.MdiParent = this;
             this.DataPointsOverview.MdiParent = this;
+            this.CirclesOverview.MdiParent = this;
             this.CW.Owner = this;
             // Smith chart mode layout: the chart fills the client area, the overviews lie along
             // its bottom and the schematic at its top right.
             Size client = this.SC.Parent.ClientSize;
             this.DataPointsOverview.SetBounds(0, client.Height * 3 / 4, client.Width / 2, client.Height / 4);
+            this.CirclesOverview.SetBounds(client.Width / 2, client.Height * 3 / 4, client.Width / 2, client.Height / 4);
             this.schematic.SetBounds(client.Width * 2 / 3, 0, client.Width / 3, client.Height / 4);
             this.CW.Location = new Point(this.Left + 20, this.Top + 100);
             this.SC.SetParameterValueCallback = new SetParameterValueDelegate(this.CW.SetParamValueCallbackFn);
             this.DataPointsOverview.UpdateEvent += new FrmDataPointsOverview.UpdateHandler(this.RaiseUpdateEvent);
             this.UpdateEvent += new UpdateHandler(this.DataPointsOverview.UpdateBangaloreAirlinesRout);
             this.UpdateEvent += new UpdateHandler(this.schematic.UpdateBangaloreAirlinesRout);
+            this.Circles.SendDataPointToOverviewCallback = new SendDataPointToOverviewDelegate(this.CirclesOverview.SendDataPointToOverviewFn);
+            this.Circles.UpdateEvent += new FrmCircles.UpdateHandler(this.RaiseUpdateEvent);
+            this.CirclesOverview.UpdateEvent += new FrmCirclesOverview.UpdateHandler(this.RaiseUpdateEvent);
+            this.UpdateEvent += new UpdateHandler(this.CirclesOverview.UpdateBangaloreAirlinesRout);
             this.S11W = new FrmS11();
             this.S12W = new FrmS12();
             this.S21W = new FrmS21();
@@ -149,7 +155,7 @@ namespace Smith_Chart
 
         private Form[] SmithChartWindows()
         {
-            return new Form[] { this.SC, this.DataPointsOverview, this.schematic, this.CW };
+            return new Form[] { this.SC, this.DataPointsOverview, this.CirclesOverview, this.schematic, this.CW };
         }
 
         private Form[] SPlotWindows()
@@ -491,6 +497,11 @@ namespace Smith_Chart
             CArrayList.Undo.RemoveRange(last, 2);
             CGlobals.SmithNeedToBeSaved = true;
             this.RaiseUpdateEvent(this);
+        }
+
+        private void menuItemCircles_Click(object sender, EventArgs e)
+        {
+            this.Circles.ShowDialog(this);
         }
 
         private void menuItemSettings_Click(object sender, EventArgs e)

@@ -28,6 +28,7 @@ namespace Smith_Chart
             this.buttonItem4 = new DevComponents.DotNetBar.ButtonItem();
             this.buttonItem5 = new DevComponents.DotNetBar.ButtonItem();
             this.menuItemSettings = new System.Windows.Forms.MenuItem();
+            this.menuItemCircles = new System.Windows.Forms.MenuItem();
             this.menuItem4 = new System.Windows.Forms.MenuItem();
             this.menuItemExit = new System.Windows.Forms.MenuItem();
             this.menuEdit = new System.Windows.Forms.MenuItem();
@@ -188,7 +189,15 @@ namespace Smith_Chart
             // menuTools
             // 
             this.menuTools.Index = 2;
+            this.menuTools.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.menuItemCircles});
             this.menuTools.Text = "&Tools";
+            // 
+            // menuItemCircles
+            // 
+            this.menuItemCircles.Index = 0;
+            this.menuItemCircles.Text = "&Circles...";
+            this.menuItemCircles.Click += new System.EventHandler(this.menuItemCircles_Click);
             // 
             // menuExtras
             // 

@@ -24,9 +24,13 @@ namespace Smith_Chart
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Repaints once the caller is done: the circles overview raises its event before it
+        /// changes a circle.
+        /// </summary>
         public void UpdateBangaloreAirlinesRout(object Traveller)
         {
-            this.Refresh();
+            this.Invalidate();
         }
 
         protected override void Dispose(bool disposing)
@@ -84,7 +88,9 @@ namespace Smith_Chart
             Graphics gImage = Graphics.FromImage(bBitmap1);
             e.Graphics.DrawString("Smith Chart", CGlobals.font, Brushes.Coral, (int)(e.MarginBounds.Width * 0.6), (int)(e.MarginBounds.Height * 0.05));
             SC.DrawToPrinter(e, gImage, maxLength, maxLength, 0, e.MarginBounds.Width, e.MarginBounds.Height, CGlobals.PrinterArray[12] == 1);
-            DrawDesign(e.Graphics, CGlobals.PrinterArray[6] == 1, CGlobals.PrinterArray[12] == 1);
+            int[] slots = CGlobals.PrinterArray;
+            DrawCircles(e.Graphics, slots[7] == 1, slots[8] == 1, slots[9] == 1, slots[10] == 1, slots[11] == 1, slots[12] == 1);
+            DrawDesign(e.Graphics, slots[6] == 1, slots[12] == 1);
             gImage.Dispose();
             bBitmap1.Dispose();
         }
@@ -137,6 +143,80 @@ namespace Smith_Chart
         }
 
         /// <summary>
+        /// Draws a circle given in the Γ plane, with its label when there is one.
+        /// </summary>
+        private void DrawGammaCircle(Graphics g, Pen pen, CComplex circleCenter, double radius, string label)
+        {
+            float x = (float)(circleCenter.x * SC.Radius);
+            float y = (float)(-circleCenter.y * SC.Radius);
+            float r = (float)(radius * SC.Radius);
+            g.DrawEllipse(pen, x - r, y - r, 2 * r, 2 * r);
+            if (label != null)
+            {
+                g.DrawString(label, CGlobals.font, new SolidBrush(pen.Color), x, y - r);
+            }
+        }
+
+        /// <summary>
+        /// Draws the Q arcs and VSWR circles, then each visible stability, gain and noise circle,
+        /// highlighted ones with a wider pen; all inside the outer circle unless the chart is expanded.
+        /// </summary>
+        private void DrawCircles(Graphics g, bool bQ, bool bVSWR, bool bStability, bool bGain, bool bNoise, bool bLabels)
+        {
+            System.Drawing.Drawing2D.GraphicsPath outerCircle = new System.Drawing.Drawing2D.GraphicsPath();
+            outerCircle.AddEllipse(-SC.Radius, -SC.Radius, 2 * SC.Radius, 2 * SC.Radius);
+            g.SetClip(outerCircle, System.Drawing.Drawing2D.CombineMode.Intersect);
+            double value;
+            foreach (string q in bQ ? CArrayList.Q : new System.Collections.ArrayList())
+            {
+                if (double.TryParse(q, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value) && (value > 0))
+                {
+                    Pen pen = new Pen(Color.DarkGreen, CLineWidth.QEllipses);
+                    DrawGammaCircle(g, pen, new CComplex(0, 1 / value), Math.Sqrt(1 + 1 / (value * value)), null);
+                    DrawGammaCircle(g, pen, new CComplex(0, -1 / value), Math.Sqrt(1 + 1 / (value * value)), null);
+                }
+            }
+            foreach (string vswr in bVSWR ? CArrayList.VSWR : new System.Collections.ArrayList())
+            {
+                if (double.TryParse(vswr, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value) && (value >= 1))
+                {
+                    DrawGammaCircle(g, new Pen(Color.DarkOrange, CLineWidth.VSWRCircles), new CComplex(0, 0), (value - 1) / (value + 1), null);
+                }
+            }
+            if (CSettings.GetSmithChartExpanded())
+            {
+                g.ResetClip();
+            }
+            CComplex circleCenter;
+            double radius;
+            for (int i = 0; bStability && (i < CArrayList.Stability.Count); i++)
+            {
+                Stability stability = (Stability)CArrayList.Stability[i];
+                if (stability.Visible && FrmCircles.StabilityCircle(stability, out circleCenter, out radius))
+                {
+                    DrawGammaCircle(g, new Pen(Color.Red, CLineWidth.StabilityCircles * (stability.Highlight ? 2 : 1)), circleCenter, radius, (bLabels && CSettings.GetCirclesLabels()) ? "S" + (i + 1) : null);
+                }
+            }
+            for (int i = 0; bGain && (i < CArrayList.Gain.Count); i++)
+            {
+                Gain gain = (Gain)CArrayList.Gain[i];
+                if (gain.Visible && FrmCircles.GainCircle(gain, out circleCenter, out radius))
+                {
+                    DrawGammaCircle(g, new Pen(Color.Blue, CLineWidth.GainCircles * (gain.Highlight ? 2 : 1)), circleCenter, radius, (bLabels && CSettings.GetCirclesLabels()) ? "G" + (i + 1) : null);
+                }
+            }
+            for (int i = 0; bNoise && (i < CArrayList.Noise.Count); i++)
+            {
+                CNoise noise = (CNoise)CArrayList.Noise[i];
+                if (noise.Visible && FrmCircles.NoiseCircle(noise, out circleCenter, out radius))
+                {
+                    DrawGammaCircle(g, new Pen(Color.Purple, CLineWidth.NoiseCircles * (noise.Highlight ? 2 : 1)), circleCenter, radius, (bLabels && CSettings.GetCirclesLabels()) ? "N" + (i + 1) : null);
+                }
+            }
+            g.ResetClip();
+        }
+
+        /// <summary>
         /// Sends the impedance under the cursor; outside the chart nothing is sent.
         /// </summary>
         private void FrmSmithChart_MouseMove(object sender, MouseEventArgs e)
@@ -172,6 +252,8 @@ namespace Smith_Chart
             gImage.TranslateTransform(ClientSize.Width / 2, ClientSize.Height / 2);
 
             SC.Draw(screen, gImage, maxLength, maxLength, 0, ClientSize.Width, ClientSize.Height, CSettings.GetZPlaneOnOff(), CSettings.GetYPlaneOnOff(), CSettings.GetLabeling());
+            DrawCircles(gScreen, true, true, true, true, true, true);
+            DrawCircles(gImage, true, true, true, true, true, true);
             DrawDesign(gScreen, true, true);
             DrawDesign(gImage, true, true);
 
