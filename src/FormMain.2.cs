@@ -22,9 +22,22 @@ namespace Smith_Chart
         }
 
         /// <summary>
-        /// Sets the colours, widths and switches, then shows the windows of the start mode.
+        /// Sets the colours, widths and switches, joins the windows, then shows those of the start mode.
         /// </summary>
         private void FormMain_Load(object sender, EventArgs e)
+        {
+            SetStartState();
+            JoinWindows();
+            this.ShowModeWindows();
+            // A design given on the command line was read before the windows listened.
+            this.RaiseUpdateEvent(this);
+        }
+
+        /// <summary>
+        /// Colours and widths of the drawing, the defaults of the settings dialog, the start mode
+        /// and the licence in the status bar.
+        /// </summary>
+        private void SetStartState()
         {
             CColors.ZPlane = Color.Red;
             CColors.YPlane = Settings.Default.ColorYPlane;
@@ -98,7 +111,13 @@ namespace Smith_Chart
             {
                 this.toolStripStatusLabelLic.Text = (string)CGlobalFunctions.GetLicenceText()[0];
             }
+        }
 
+        /// <summary>
+        /// Makes the windows MDI children, lays them out and joins their events and print callbacks.
+        /// </summary>
+        private void JoinWindows()
+        {
             this.schematic = new FrmSchematic();
             this.schematic.MdiParent = this;
             this.DataPointsOverview.MdiParent = this;
@@ -148,9 +167,6 @@ namespace Smith_Chart
             this.SendPrintCommandToGainGraphCallback = new SendPrintCommandToGainGraph(this.GainGraph.PrintDocument);
             this.SendPrintCommandToReturnLossGraphCallback = new SendPrintCommandToReturnLossGraph(this.ReturnLoss.PrintDocument);
             this.SendPrintCommandToFileInfoCallback = new SendPrintCommandToFileInfo(this.InfoWindow.PrintDocument);
-            this.ShowModeWindows();
-            // A design given on the command line was read before the windows listened.
-            this.RaiseUpdateEvent(this);
         }
 
         private Form[] SmithChartWindows()
