@@ -361,6 +361,7 @@ namespace Smith_Chart
                 SyncList(CArrayList.Q, qBoxes, qValues, listBox1);
                 SyncList(CArrayList.VSWR, vswrBoxes, vswrValues, listBox2);
                 iNoiseCount = -1;
+                FillNoiseList();
             }
         }
 

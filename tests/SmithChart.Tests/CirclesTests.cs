@@ -137,6 +137,31 @@ namespace Smith_Chart.Tests
         }
 
         [Fact]
+        public void NoiseRowOfTheOpenFileFillsTheNoiseBoxes()
+        {
+            CSPlotFile.SPara.Clear();
+            CSPlotFile.SNoisePara.Clear();
+            CSGain.CGainParams.Clear();
+            System.IO.File.WriteAllText("noise-test.s2p", "# GHz S MA R 50\n2 0.5 -90 4 90 0.1 30 0.5 0\n2 1.25 0.4 120 0.3\n");
+            new CFile().ReadSPLOTFile("noise-test.s2p");
+            System.IO.File.Delete("noise-test.s2p");
+            CSPlotFile.SPlotFileOpen = true;
+            using (FrmCircles dialog = Open())
+            {
+                ListBox rows = (ListBox)TestHelpers.Field(dialog, "listBox3");
+                Assert.Single(rows.Items);
+                rows.SelectedIndex = 0;
+                Assert.Equal("1.25", ((TextBox)TestHelpers.Field(dialog, "tbMinimumNoiseFigure")).Text);
+                Assert.Equal("0.4", ((TextBox)TestHelpers.Field(dialog, "tb_R_NF_MIN_FIRST")).Text);
+                Assert.Equal("120", ((TextBox)TestHelpers.Field(dialog, "tb_R_NF_MIN_SECOND")).Text);
+                Assert.Equal("0.3", ((TextBox)TestHelpers.Field(dialog, "tb_R_NOISE")).Text);
+                Assert.True(CGlobals.bCircleFileNoise);
+            }
+            CSPlotFile.SPlotFileOpen = false;
+            CGlobals.iOldNoiseDataSelected = -1;
+        }
+
+        [Fact]
         public void FormatChangesKeepTheValueAndBadCharactersAreRefused()
         {
             using (FrmCircles dialog = Open())
