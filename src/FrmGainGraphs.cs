@@ -81,7 +81,7 @@ namespace Smith_Chart
         }
 
         /// <summary>
-        /// The four values of one row; MAG is left out where it does not exist.
+        /// The four values of one row; MAG is float.MaxValue where it does not exist.
         /// </summary>
         private static double[] Values(CGainParams gain)
         {
@@ -111,8 +111,9 @@ namespace Smith_Chart
                 }
             }
             ymax = Math.Max(ymax, ymin + 1);
-            string[] units = { "f [Hz]", "", "", "f [kHz]", "", "", "f [MHz]", "", "", "f [GHz]" };
-            xName = units[Math.Min(9, Math.Max(0, CSPlotFile.FreqUnit))];
+            string unit;
+            Units.FrequencyUnits.TryGetValue(CSPlotFile.FreqUnit, out unit);
+            xName = "f [" + unit + "]";
         }
 
         /// <summary>

@@ -93,9 +93,10 @@ namespace Smith_Chart
         /// </summary>
         private string[][] Rows()
         {
-            string[] units = { "Hz", "", "", "kHz", "", "", "MHz", "", "", "GHz" };
+            string unit;
+            Units.FrequencyUnits.TryGetValue(CSPlotFile.FreqUnit, out unit);
             string[][] rows = new string[CSPlotFile.SPara.Count + 1][];
-            rows[0] = new string[] { "f [" + units[Math.Min(9, Math.Max(0, CSPlotFile.FreqUnit))] + "]", "K", "μ'", "MAG [dB]", "MSG [dB]", "RL S11 [dB]", "RL S22 [dB]" };
+            rows[0] = new string[] { "f [" + unit + "]", "K", "μ'", "MAG [dB]", "MSG [dB]", "RL S11 [dB]", "RL S22 [dB]" };
             for (int i = 0; i < CSPlotFile.SPara.Count; i++)
             {
                 SPara spara = (SPara)CSPlotFile.SPara[i];
