@@ -167,18 +167,18 @@ namespace Smith_Chart
             outerCircle.AddEllipse(-SC.Radius, -SC.Radius, 2 * SC.Radius, 2 * SC.Radius);
             g.SetClip(outerCircle, System.Drawing.Drawing2D.CombineMode.Intersect);
             double value;
-            foreach (string q in bQ ? CArrayList.Q : new System.Collections.ArrayList())
+            foreach (string q in CArrayList.Q)
             {
-                if (double.TryParse(q, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value) && (value > 0))
+                if (bQ && double.TryParse(q, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value) && (value > 0))
                 {
                     Pen pen = new Pen(Color.DarkGreen, CLineWidth.QEllipses);
                     DrawGammaCircle(g, pen, new CComplex(0, 1 / value), Math.Sqrt(1 + 1 / (value * value)), null);
                     DrawGammaCircle(g, pen, new CComplex(0, -1 / value), Math.Sqrt(1 + 1 / (value * value)), null);
                 }
             }
-            foreach (string vswr in bVSWR ? CArrayList.VSWR : new System.Collections.ArrayList())
+            foreach (string vswr in CArrayList.VSWR)
             {
-                if (double.TryParse(vswr, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value) && (value >= 1))
+                if (bVSWR && double.TryParse(vswr, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value) && (value >= 1))
                 {
                     DrawGammaCircle(g, new Pen(Color.DarkOrange, CLineWidth.VSWRCircles), new CComplex(0, 0), (value - 1) / (value + 1), null);
                 }
