@@ -431,13 +431,13 @@ namespace Smith_Chart
         /// <summary>
         /// Adds the value of a ticked box to the list, or removes it when the box is cleared.
         /// </summary>
-        private void ValueBoxChanged(ArrayList list, CheckBox box, double value)
+        private void ValueBoxChanged(ArrayList list, CheckBox[] boxes, double[] values, CheckBox box)
         {
             if (bFilling)
             {
                 return;
             }
-            int index = IndexOfValue(list, value);
+            int index = IndexOfValue(list, values[Array.IndexOf(boxes, box)]);
             if (box.Checked && (index < 0))
             {
                 list.Add(box.Text);
@@ -447,6 +447,17 @@ namespace Smith_Chart
                 list.RemoveAt(index);
             }
             ListsChanged();
+        }
+
+        /// <summary>
+        /// Ticks or clears every predefined box; their handlers change the list.
+        /// </summary>
+        private static void CheckAll(CheckBox[] boxes, bool value)
+        {
+            foreach (CheckBox box in boxes)
+            {
+                box.Checked = value;
+            }
         }
 
         /// <summary>
@@ -503,28 +514,16 @@ namespace Smith_Chart
             ListsChanged();
         }
 
-        private void checkBoxQ10_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.Q, checkBoxQ10, 10); }
-        private void checkBoxQ5_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.Q, checkBoxQ5, 5); }
-        private void checkBoxQ2_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.Q, checkBoxQ2, 2); }
-        private void checkBoxQ1_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.Q, checkBoxQ1, 1); }
-        private void checkBoxQ05_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.Q, checkBoxQ05, 0.5); }
-        private void checkBoxQ02_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.Q, checkBoxQ02, 0.2); }
+        private void checkBoxQ10_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.Q, qBoxes, qValues, checkBoxQ10); }
+        private void checkBoxQ5_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.Q, qBoxes, qValues, checkBoxQ5); }
+        private void checkBoxQ2_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.Q, qBoxes, qValues, checkBoxQ2); }
+        private void checkBoxQ1_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.Q, qBoxes, qValues, checkBoxQ1); }
+        private void checkBoxQ05_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.Q, qBoxes, qValues, checkBoxQ05); }
+        private void checkBoxQ02_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.Q, qBoxes, qValues, checkBoxQ02); }
 
-        private void buttonQSelectall_Click(object sender, EventArgs e)
-        {
-            foreach (CheckBox box in qBoxes)
-            {
-                box.Checked = true;
-            }
-        }
+        private void buttonQSelectall_Click(object sender, EventArgs e) { CheckAll(qBoxes, true); }
 
-        private void button5_Click(object sender, EventArgs e)
-        {
-            foreach (CheckBox box in qBoxes)
-            {
-                box.Checked = false;
-            }
-        }
+        private void button5_Click(object sender, EventArgs e) { CheckAll(qBoxes, false); }
 
         private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -546,28 +545,16 @@ namespace Smith_Chart
             button7.Enabled = false;
         }
 
-        private void checkBoxVSWR10_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.VSWR, checkBoxVSWR10, 10); }
-        private void checkBoxVSWR5_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.VSWR, checkBoxVSWR5, 5); }
-        private void checkBoxVSWR3_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.VSWR, checkBoxVSWR3, 3); }
-        private void checkBoxVSWR2_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.VSWR, checkBoxVSWR2, 2); }
-        private void checkBoxVSWR15_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.VSWR, checkBoxVSWR15, 1.5); }
-        private void checkBoxVSWR12_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.VSWR, checkBoxVSWR12, 1.2); }
+        private void checkBoxVSWR10_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.VSWR, vswrBoxes, vswrValues, checkBoxVSWR10); }
+        private void checkBoxVSWR5_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.VSWR, vswrBoxes, vswrValues, checkBoxVSWR5); }
+        private void checkBoxVSWR3_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.VSWR, vswrBoxes, vswrValues, checkBoxVSWR3); }
+        private void checkBoxVSWR2_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.VSWR, vswrBoxes, vswrValues, checkBoxVSWR2); }
+        private void checkBoxVSWR15_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.VSWR, vswrBoxes, vswrValues, checkBoxVSWR15); }
+        private void checkBoxVSWR12_CheckedChanged(object sender, EventArgs e) { ValueBoxChanged(CArrayList.VSWR, vswrBoxes, vswrValues, checkBoxVSWR12); }
 
-        private void button15_Click(object sender, EventArgs e)
-        {
-            foreach (CheckBox box in vswrBoxes)
-            {
-                box.Checked = true;
-            }
-        }
+        private void button15_Click(object sender, EventArgs e) { CheckAll(vswrBoxes, true); }
 
-        private void button14_Click(object sender, EventArgs e)
-        {
-            foreach (CheckBox box in vswrBoxes)
-            {
-                box.Checked = false;
-            }
-        }
+        private void button14_Click(object sender, EventArgs e) { CheckAll(vswrBoxes, false); }
 
         private void button13_Click(object sender, EventArgs e) { InsertValue(CArrayList.VSWR, vswrBoxes, vswrValues, listBox2, textBox17, 1); }
         private void button12_Click(object sender, EventArgs e) { DeleteValue(CArrayList.VSWR, listBox2); }
