@@ -327,7 +327,7 @@ namespace Smith_Chart
                 gain.K = (1 - s11Mag * s11Mag - s22Mag * s22Mag + deltaMag * deltaMag) / (2 * s12s21);
                 gain.MueSourcePlane = (1 - s22Mag * s22Mag) / (CComplex.cabs(CComplex.CSub(s11, delta * CComplex.Conj(s22))) + s12s21);
                 gain.Gpmaxstabil = 10 * Math.Log10(spara.S21Mag / spara.S12Mag);
-                gain.Gpmax = (gain.K >= 1) ? 10 * Math.Log10(spara.S21Mag / spara.S12Mag * (gain.K - Math.Sqrt(gain.K * gain.K - 1))) : float.MaxValue;
+                gain.Gpmax = (gain.K >= 1) && !double.IsInfinity(gain.K) ? 10 * Math.Log10(spara.S21Mag / spara.S12Mag * (gain.K - Math.Sqrt(gain.K * gain.K - 1))) : float.MaxValue;
                 gain.Gain = 20 * Math.Log10(spara.S21Mag);
             }
             CSPlotFile.SPara.Add(spara);

@@ -212,11 +212,11 @@ namespace Smith_Chart
         }
 
         /// <summary>
-        /// MAG in dB for K > 1, else float.MaxValue.
+        /// MAG in dB for a finite K > 1, else float.MaxValue.
         /// </summary>
         internal static double MaximumGain(CComplex s12, CComplex s21, double k)
         {
-            return (k > 1) ? 10 * Math.Log10(CComplex.cabs(s21) / CComplex.cabs(s12) * (k - Math.Sqrt(k * k - 1))) : float.MaxValue;
+            return (k > 1) && !double.IsInfinity(k) ? 10 * Math.Log10(CComplex.cabs(s21) / CComplex.cabs(s12) * (k - Math.Sqrt(k * k - 1))) : float.MaxValue;
         }
 
         /// <summary>
@@ -257,7 +257,6 @@ namespace Smith_Chart
                 return Exists(circleCenter, radius);
             }
             CComplex delta = CComplex.Determinante(s11, s12, s21, s22);
-            double k = KFactor(s11, s12, s21, s22);
             double s12s21 = CComplex.cabs(s12 * s21);
             double gNormalized = power / Math.Pow(CComplex.cabs(s21), 2);
             CComplex c;
@@ -275,7 +274,9 @@ namespace Smith_Chart
             double deltaMag = CComplex.cabs(delta);
             double d = 1 + gNormalized * (sMag * sMag - deltaMag * deltaMag);
             circleCenter = CComplex.Conj(c) * (gNormalized / d);
-            radius = Math.Sqrt(1 - 2 * k * s12s21 * gNormalized + s12s21 * s12s21 * gNormalized * gNormalized) / Math.Abs(d);
+            // 2K|S12 S21| written out, so that S12 = 0 gives no ∞·0.
+            double twoKS12S21 = 1 - Math.Pow(CComplex.cabs(s11), 2) - Math.Pow(CComplex.cabs(s22), 2) + deltaMag * deltaMag;
+            radius = Math.Sqrt(1 - twoKS12S21 * gNormalized + s12s21 * s12s21 * gNormalized * gNormalized) / Math.Abs(d);
             return Exists(circleCenter, radius);
         }
 
@@ -373,7 +374,7 @@ namespace Smith_Chart
         private void button1_Click(object sender, EventArgs e)
         {
             ListsChanged();
-            this.Hide();
+            this.DialogResult = DialogResult.OK;
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -381,7 +382,7 @@ namespace Smith_Chart
             CArrayList.Q = snapshotQ;
             CArrayList.VSWR = snapshotVSWR;
             Notify();
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void button3_Click(object sender, EventArgs e)

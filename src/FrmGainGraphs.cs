@@ -81,11 +81,19 @@ namespace Smith_Chart
         }
 
         /// <summary>
-        /// The four values of one row; MAG is float.MaxValue where it does not exist.
+        /// The four values of one row; float.MaxValue where one does not exist or is not finite.
         /// </summary>
         private static double[] Values(CGainParams gain)
         {
-            return new double[] { gain.K, gain.MueSourcePlane, gain.Gpmax, gain.Gpmaxstabil };
+            double[] values = { gain.K, gain.MueSourcePlane, gain.Gpmax, gain.Gpmaxstabil };
+            for (int i = 0; i < values.Length; i++)
+            {
+                if (double.IsInfinity(values[i]) || double.IsNaN(values[i]))
+                {
+                    values[i] = float.MaxValue;
+                }
+            }
+            return values;
         }
 
         /// <summary>

@@ -89,24 +89,33 @@ namespace Smith_Chart
         }
 
         /// <summary>
-        /// The header and one line a file row: frequency, K, μ', MAG, MSG, return loss S11 and S22.
+        /// The value in the format, or "n/a" where it is not available or not finite.
+        /// </summary>
+        private static string Cell(double value, string format)
+        {
+            return ((value == float.MaxValue) || double.IsInfinity(value) || double.IsNaN(value)) ? "n/a" : String.Format(format, value);
+        }
+
+        /// <summary>
+        /// The header and one line a file row: frequency, K, μ', MAG, MSG, gain, return loss S11 and S22.
         /// </summary>
         private string[][] Rows()
         {
             string unit;
             Units.FrequencyUnits.TryGetValue(CSPlotFile.FreqUnit, out unit);
             string[][] rows = new string[CSPlotFile.SPara.Count + 1][];
-            rows[0] = new string[] { "f [" + unit + "]", "K", "μ'", "MAG [dB]", "MSG [dB]", "RL S11 [dB]", "RL S22 [dB]" };
+            rows[0] = new string[] { "f [" + unit + "]", "K", "μ'", "MAG [dB]", "MSG [dB]", "Gain [dB]", "RL S11 [dB]", "RL S22 [dB]" };
             for (int i = 0; i < CSPlotFile.SPara.Count; i++)
             {
                 SPara spara = (SPara)CSPlotFile.SPara[i];
                 CGainParams gain = (CGainParams)CSGain.CGainParams[i];
                 rows[i + 1] = new string[] {
                     String.Format("{0:0.###}", spara.Freq),
-                    String.Format("{0:0.000}", gain.K),
-                    String.Format("{0:0.000}", gain.MueSourcePlane),
-                    (gain.Gpmax == float.MaxValue) ? "n/a" : String.Format("{0:0.00}", gain.Gpmax),
-                    String.Format("{0:0.00}", gain.Gpmaxstabil),
+                    Cell(gain.K, "{0:0.000}"),
+                    Cell(gain.MueSourcePlane, "{0:0.000}"),
+                    Cell(gain.Gpmax, "{0:0.00}"),
+                    Cell(gain.Gpmaxstabil, "{0:0.00}"),
+                    Cell(gain.Gain, "{0:0.00}"),
                     String.Format("{0:0.00}", gain.ReturnLossS11),
                     String.Format("{0:0.00}", gain.ReturnLossS22) };
             }
