@@ -123,8 +123,8 @@ namespace Smith_Chart
             this.DataPointsOverview.MdiParent = this;
             this.CirclesOverview.MdiParent = this;
             this.CW.Owner = this;
-            // Smith chart mode layout: the chart fills the client area, the overviews lie along
-            // its bottom and the schematic at its top right.
+            // Smith chart mode layout: the chart fills the top three quarters of the client area,
+            // the overviews lie below it and the schematic at its top right.
             Size client = this.SC.Parent.ClientSize;
             this.DataPointsOverview.SetBounds(0, client.Height * 3 / 4, client.Width / 2, client.Height / 4);
             this.CirclesOverview.SetBounds(client.Width / 2, client.Height * 3 / 4, client.Width / 2, client.Height / 4);
@@ -136,7 +136,9 @@ namespace Smith_Chart
             this.UpdateEvent += new UpdateHandler(this.schematic.UpdateBangaloreAirlinesRout);
             this.Circles.SendDataPointToOverviewCallback = new SendDataPointToOverviewDelegate(this.CirclesOverview.SendDataPointToOverviewFn);
             this.Circles.UpdateEvent += new FrmCircles.UpdateHandler(this.RaiseUpdateEvent);
-            this.CirclesOverview.UpdateEvent += new FrmCirclesOverview.UpdateHandler(this.RaiseUpdateEvent);
+            // A click in the circles overview only changes how the chart draws a circle; a rebuild
+            // of the overview would lose the clicked row.
+            this.CirclesOverview.UpdateEvent += new FrmCirclesOverview.UpdateHandler(this.SC.UpdateBangaloreAirlinesRout);
             this.UpdateEvent += new UpdateHandler(this.CirclesOverview.UpdateBangaloreAirlinesRout);
             this.S11W = new FrmS11();
             this.S12W = new FrmS12();
@@ -167,6 +169,18 @@ namespace Smith_Chart
             this.SendPrintCommandToGainGraphCallback = new SendPrintCommandToGainGraph(this.GainGraph.PrintDocument);
             this.SendPrintCommandToReturnLossGraphCallback = new SendPrintCommandToReturnLossGraph(this.ReturnLoss.PrintDocument);
             this.SendPrintCommandToFileInfoCallback = new SendPrintCommandToFileInfo(this.InfoWindow.PrintDocument);
+        }
+
+        /// <summary>
+        /// Repaints the MDI children too, which Mono leaves out.
+        /// </summary>
+        public override void Refresh()
+        {
+            base.Refresh();
+            foreach (Form child in this.MdiChildren)
+            {
+                child.Refresh();
+            }
         }
 
         private Form[] SmithChartWindows()
@@ -233,6 +247,9 @@ namespace Smith_Chart
                 }
                 return;
             }
+            // The new file may have no S12/S21: their windows must not paint it.
+            this.S12W.Hide();
+            this.S21W.Hide();
             new FrmSParameters(0).ShowDialog();
             this.ShowModeWindows();
             this.RaiseUpdateEvent(this);

@@ -64,13 +64,13 @@ namespace Smith_Chart
         #endregion
 
         /// <summary>
-        /// Fills the client area of the main window.
+        /// Fills the client area of the main window above the overviews (its top three quarters).
         /// </summary>
         private void FrmSmithChart_Load(object sender, EventArgs e)
         {
             this.Location = new Point(0, 0);
             this.Width = this.Parent.ClientSize.Width;
-            this.Height = this.Parent.ClientSize.Height;
+            this.Height = this.Parent.ClientSize.Height * 3 / 4;
         }
 
         private void FrmSmithChart_Resize(object sender, EventArgs e)
@@ -260,7 +260,8 @@ namespace Smith_Chart
             e.Graphics.DrawImage(bScreen, 0, 0);
             if (CGlobals.iCopyToClipboard == (int)CGlobals.CopyToClipboard.ScSmithChart)
             {
-                Clipboard.SetImage(bScreen);
+                // A copy: bScreen is disposed below.
+                Clipboard.SetImage(new Bitmap(bScreen));
                 CGlobals.iCopyToClipboard = (int)CGlobals.CopyToClipboard.Nothing;
             }
             gScreen.Dispose();
