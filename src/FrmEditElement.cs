@@ -175,6 +175,8 @@ namespace Smith_Chart
         }
         #endregion
 
+        private const string FixedPoint = "0.#########################";
+
         private bool IsRLC(CElement element)
         {
             return (element.Typ == (int)EIdentElement.IdentSeriesParallelLRC) || (element.Typ == (int)EIdentElement.IdentParallelSeriesLRC);
@@ -188,7 +190,8 @@ namespace Smith_Chart
             comboBoxElement.Items.Clear();
             for (int i = 0; i < CArrayList.Components.Count; i++)
             {
-                comboBoxElement.Items.Add(string.Format("{0}: {1}", i + 1, (EIdentElement)((CElement)CArrayList.Components[i]).Typ));
+                // The schematic's name of the element: the first line of its box.
+                comboBoxElement.Items.Add(string.Format("{0}: {1}", i + 1, FrmSchematic.BoxText((CElement)CArrayList.Components[i]).Split('\n')[0]));
             }
             comboBoxElement.SelectedIndex = comboBoxElement.Items.Count - 1;
             buttonOK.Enabled = (comboBoxElement.Items.Count > 0);
@@ -207,8 +210,9 @@ namespace Smith_Chart
             }
             textBoxValue.Enabled = !rlc;
             textBoxLineImp.Enabled = !rlc;
-            textBoxValue.Text = element.Value.ToString();
-            textBoxLineImp.Text = element.LineImp.ToString();
+            // Without an exponent, which the check of the boxes refuses.
+            textBoxValue.Text = element.Value.ToString(FixedPoint);
+            textBoxLineImp.Text = element.LineImp.ToString(FixedPoint);
             comboBoxR.SelectedIndex = 0;
             comboBoxL.SelectedIndex = 3;
             comboBoxC.SelectedIndex = 4;

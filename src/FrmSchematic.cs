@@ -54,7 +54,7 @@ namespace Smith_Chart
         /// <summary>
         /// The text of one element's box: its kind, and its values when labels are on.
         /// </summary>
-        private static string BoxText(CElement element)
+        internal static string BoxText(CElement element)
         {
             string kind;
             string values;
