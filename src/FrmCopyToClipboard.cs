@@ -12,6 +12,11 @@ namespace Smith_Chart
         private Button buttonOK;
         private Button buttonCancel;
 
+        /// <summary>
+        /// The windows' titles, in the order of CGlobals.CopyToClipboard.
+        /// </summary>
+        private static readonly string[] Titles = { "", "Smith Chart", "Schematic", "Datapoints", "Circles", "Info Window", "Gain table", "Gain graph", "Return Loss graph", "S11", "S12", "S21", "S22" };
+
         public FrmCopyToClipboard()
         {
             InitializeComponent();
@@ -31,6 +36,8 @@ namespace Smith_Chart
             this.listBox1.Name = "listBox1";
             this.listBox1.Size = new System.Drawing.Size(200, 160);
             this.listBox1.DoubleClick += new System.EventHandler(this.buttonOK_Click);
+            this.listBox1.FormattingEnabled = true;
+            this.listBox1.Format += new System.Windows.Forms.ListControlConvertEventHandler(this.listBox1_Format);
             // 
             // buttonOK
             // 
@@ -69,7 +76,7 @@ namespace Smith_Chart
         #endregion
 
         /// <summary>
-        /// Lists the windows of the current mode by their CGlobals.CopyToClipboard names.
+        /// Lists the windows of the current mode; each item is its CGlobals.CopyToClipboard value.
         /// </summary>
         private void FrmCopyToClipboard_Load(object sender, EventArgs e)
         {
@@ -83,6 +90,11 @@ namespace Smith_Chart
                 }
             }
             listBox1.SelectedIndex = 0;
+        }
+
+        private void listBox1_Format(object sender, ListControlConvertEventArgs e)
+        {
+            e.Value = Titles[(int)e.ListItem];
         }
 
         private void buttonOK_Click(object sender, EventArgs e)

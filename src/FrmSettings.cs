@@ -136,6 +136,7 @@ namespace Smith_Chart
             CSettings.SetSchematicLabels(checkBoxes[12].Checked);
             CSettings.SetConnectDatapoints(checkBoxes[13].Checked);
             Settings.Default.DefaultZ0 = z0;
+            Settings.Default.StartModeSmithChart = checkBoxes[4].Checked;
             Settings.Default.Save();
             this.DialogResult = DialogResult.OK;
         }

@@ -262,5 +262,26 @@ namespace Smith_Chart
             get { return (string)this["MessageStartDPCantBeChanged"]; }
             set { this["MessageStartDPCantBeChanged"] = value; }
         }
+
+        [UserScopedSetting()]
+        [DefaultSettingValue("True")]
+        public bool StartModeSmithChart
+        {
+            get { return (bool)this["StartModeSmithChart"]; }
+            set { this["StartModeSmithChart"] = value; }
+        }
+
+        /// <summary>
+        /// Sets every setting to its value before saving: Mono writes a setting still at its
+        /// default as an empty value.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in this.Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
     }
 }
