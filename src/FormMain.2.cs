@@ -91,7 +91,7 @@ namespace Smith_Chart
             CSettings.SetCirclesLabels(true);
             CSettings.SetSchematicLabels(true);
             CSettings.SetConnectDatapoints(true);
-            CSettings.SetDefaultStartModeSmithChart(true);
+            CSettings.SetDefaultStartModeSmithChart(Settings.Default.StartModeSmithChart);
             CSettings.SetSmithChartExpanded(false);
 
             if (CSettings.GetDefaultStartModeSmithChart())
@@ -179,7 +179,7 @@ namespace Smith_Chart
             base.Refresh();
             foreach (Form child in this.MdiChildren)
             {
-                child.Refresh();
+                child.Invalidate();
             }
         }
 
@@ -239,6 +239,10 @@ namespace Smith_Chart
         {
             if (CGlobals.Mode == CConstants.SMITH_CHART)
             {
+                if (!this.AskToSaveDesign())
+                {
+                    return;
+                }
                 OpenFileDialog dialog = new OpenFileDialog();
                 dialog.Filter = "Design files|*.xml";
                 if (dialog.ShowDialog() == DialogResult.OK)
@@ -256,10 +260,35 @@ namespace Smith_Chart
         }
 
         /// <summary>
-        /// Keeps the tool bar layout for the next start.
+        /// Asks whether to save a changed design first; false when the user cancels.
+        /// </summary>
+        private bool AskToSaveDesign()
+        {
+            if (!CGlobals.SmithNeedToBeSaved)
+            {
+                return true;
+            }
+            switch (MessageBox.Show("Save changes to the design?", "Smith Chart", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
+            {
+                case DialogResult.Yes:
+                    this.menuItemSave_Click(this, EventArgs.Empty);
+                    return !CGlobals.SmithNeedToBeSaved;
+                case DialogResult.No:
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Asks to save a changed design, then keeps the tool bar layout for the next start.
         /// </summary>
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (((e.CloseReason == CloseReason.ApplicationExitCall) || (e.CloseReason == CloseReason.UserClosing)) && !this.AskToSaveDesign())
+            {
+                e.Cancel = true;
+                return;
+            }
             try
             {
                 string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).ToString();
@@ -353,11 +382,19 @@ namespace Smith_Chart
 
         private void menuItemRecentFile_Click(object sender, EventArgs e)
         {
+            if (!this.AskToSaveDesign())
+            {
+                return;
+            }
             this.menuItemOpenViaArgs(((MenuItem)sender).Text);
         }
 
         private void menuItemNew_Click(object sender, EventArgs e)
         {
+            if (!this.AskToSaveDesign())
+            {
+                return;
+            }
             CArrayList.Datapoint.Clear();
             CArrayList.Components.Clear();
             CArrayList.Q.Clear();
@@ -368,6 +405,8 @@ namespace Smith_Chart
             CArrayList.Undo.Clear();
             CDatapoint.StartDP = 0;
             CGlobals.SmithNeedToBeSaved = false;
+            // The empty design has no file yet: Save asks for a name.
+            this.xmlFileName = @"C:\serialization.xml";
             this.RaiseUpdateEvent(this);
         }
 
@@ -424,6 +463,8 @@ namespace Smith_Chart
         {
             if ((new FrmSetPrintData().ShowDialog() == DialogResult.OK) && (this.dlgPrintOut.ShowDialog() == DialogResult.OK))
             {
+                // A preview leaves its own controller on printDocument1.
+                this.printDocument1.PrintController = new StandardPrintController();
                 this.printDocument1.Print();
             }
         }
@@ -607,7 +648,10 @@ namespace Smith_Chart
             }
             if (CGlobals.iPrint < ticked.Count)
             {
+                // Under Mono the next page gets the same Graphics: undo the window's transform.
+                System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
                 this.PrintCallback((int)ticked[CGlobals.iPrint]).DynamicInvoke(sender, e);
+                e.Graphics.Restore(state);
             }
             CGlobals.iPrint++;
             e.HasMorePages = CGlobals.iPrint < ticked.Count;
