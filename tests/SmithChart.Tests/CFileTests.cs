@@ -65,6 +65,30 @@ namespace Smith_Chart.Tests
         }
 
         [Fact]
+        public void UnilateralDeviceHasNoMagAndItsGainTableAndGraphShowTheRest()
+        {
+            Read(".s2p", "# GHz S MA R 50\n1 0.5 -45 8 90 0 0 0.5 0\n2 0.4 -90 6 80 0 0 0.4 0\n");
+
+            CGainParams gain = (CGainParams)CSGain.CGainParams[0];
+            Assert.Equal(float.MaxValue, gain.Gpmax);
+            using (FrmGainTable table = new FrmGainTable())
+            using (FrmGainGraphs graph = new FrmGainGraphs())
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(700, 600))
+            {
+                table.UpdateBangaloreAirlinesRout(table);
+                DataGridView grid = (DataGridView)TestHelpers.Field(table, "dataGridView1");
+                Assert.Equal("Gain [dB]", grid.Columns[5].HeaderText);
+                Assert.Equal(new object[] { "1", "n/a", "2.000", "n/a", "n/a", "18.06" }, new object[] {
+                    grid.Rows[0].Cells[0].Value, grid.Rows[0].Cells[1].Value, grid.Rows[0].Cells[2].Value,
+                    grid.Rows[0].Cells[3].Value, grid.Rows[0].Cells[4].Value, grid.Rows[0].Cells[5].Value });
+
+                // The paint threw on the infinite K and MSG.
+                System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap);
+                TestHelpers.Call(graph, "FrmGainGraphs_Paint", graph, new PaintEventArgs(g, new System.Drawing.Rectangle(0, 0, 700, 600)));
+            }
+        }
+
+        [Fact]
         public void OnePortFileInDecibels()
         {
             Read(".s1p", "# Hz S DB\n1000 -20 180\n");

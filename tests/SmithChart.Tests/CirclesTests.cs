@@ -137,6 +137,36 @@ namespace Smith_Chart.Tests
         }
 
         [Fact]
+        public void OkClosesTheDialogAndAUnilateralGainCircleIsDrawn()
+        {
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                FrmCircles dialog = (FrmCircles)TestHelpers.Field(form, "Circles");
+                DesignPrintCopySettingsTests.WhenShown<FrmCircles>("FrmCircles", shown =>
+                {
+                    ((RadioButton)TestHelpers.Field(shown, "radioButton1")).Checked = true;
+                    // S12 = 0: K is infinite and MAG not available, yet the circle exists.
+                    Type(shown, "textBox13", "0");
+                    Type(shown, "textBox19", "10");
+                    Click(shown, "button18_Click");
+                    Click(shown, "button1_Click");
+                    return true;
+                });
+                CArrayList.Gain.Clear();
+                TestHelpers.Call(form, "menuItemCircles_Click", form, EventArgs.Empty);
+
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                Assert.False(dialog.Visible);
+                Gain gain = (Gain)Assert.Single(CArrayList.Gain);
+                Assert.Equal(float.MaxValue, gain.Gmax);
+                CComplex center;
+                double radius;
+                Assert.True(FrmCircles.GainCircle(gain, out center, out radius));
+            }
+        }
+
+        [Fact]
         public void NoiseRowOfTheOpenFileFillsTheNoiseBoxes()
         {
             CSPlotFile.SPara.Clear();
@@ -183,7 +213,7 @@ namespace Smith_Chart.Tests
         }
 
         [Fact]
-        public void OverviewDeleteKeyRemovesACircle()
+        public void OverviewDeleteKeyRemovesTheClickedCircleFromTheChart()
         {
             using (FrmCircles dialog = Open())
             using (FormMain form = new FormMain())
@@ -194,10 +224,15 @@ namespace Smith_Chart.Tests
                 Application.DoEvents();
                 FrmCirclesOverview overview = (FrmCirclesOverview)TestHelpers.Field(form, "CirclesOverview");
                 DataGridView grid = (DataGridView)TestHelpers.Field(overview, "dataGridView1");
-                Assert.StartsWith("G1:", (string)grid.Rows[0].Cells[2].Value);
-                grid.Rows[0].Selected = true;
+                Assert.StartsWith("G2:", (string)grid.Rows[1].Cells[2].Value);
+                grid.Rows[1].Selected = true;
+                TestHelpers.Call(overview, "dataGridView1_CellContentClick_1", grid, new DataGridViewCellEventArgs(2, 1));
+                int paints = 0;
+                ((Form)TestHelpers.Field(form, "SC")).Paint += delegate { paints++; };
                 TestHelpers.Call(overview, "dataGridView1_KeyDown", grid, new KeyEventArgs(Keys.Delete));
-                Assert.Equal(4, ((Gain)Assert.Single(CArrayList.Gain)).P);
+                Application.DoEvents();
+                Assert.Equal(3, ((Gain)Assert.Single(CArrayList.Gain)).P);
+                Assert.True(paints > 0);
             }
         }
     }

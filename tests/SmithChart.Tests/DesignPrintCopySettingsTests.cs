@@ -11,9 +11,9 @@ namespace Smith_Chart.Tests
     {
         /// <summary>
         /// Runs action on the open form of type T named name once a modal loop shows it, until
-        /// the action says it is done.
+        /// the action says it is done; the timer is returned, to stop it where no form may come.
         /// </summary>
-        internal static void WhenShown<T>(string name, Predicate<T> action) where T : Form
+        internal static Timer WhenShown<T>(string name, Predicate<T> action) where T : Form
         {
             Timer timer = new Timer();
             timer.Interval = 100;
@@ -29,6 +29,25 @@ namespace Smith_Chart.Tests
                 }
             };
             timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// Answers the next form of that class, a message box by default, with the button of that text.
+        /// </summary>
+        private static void Answer(string button, string form = "MessageBoxForm")
+        {
+            WhenShown<Form>(form, box =>
+            {
+                foreach (Control control in box.Controls)
+                {
+                    if (control is Button && control.Text == button)
+                    {
+                        ((Button)control).PerformClick();
+                    }
+                }
+                return true;
+            });
         }
 
         private static void FillDesign(int datapoints)
@@ -81,26 +100,54 @@ namespace Smith_Chart.Tests
         }
 
         [Fact]
-        public void PrintGivesEachTickedWindowAPage()
+        public void ChangedDesignIsOnlyDroppedWhenTheUserSaysSo()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "smith-ask-test.xml");
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                FillDesign(2);
+                TestHelpers.Call(form, "SaveDesign", path);
+                CGlobals.SmithNeedToBeSaved = true;
+
+                Answer("Cancel");
+                TestHelpers.Call(form, "menuItemNew_Click", form, EventArgs.Empty);
+                Assert.Equal(2, CArrayList.Datapoint.Count);
+                Answer("Cancel");
+                form.Close();
+                Assert.False(form.IsDisposed);
+
+                Answer("No");
+                TestHelpers.Call(form, "menuItemNew_Click", form, EventArgs.Empty);
+                Assert.Empty(CArrayList.Datapoint);
+                // The new design has no file: Save asks for one rather than overwriting the last.
+                Assert.Equal(@"C:\serialization.xml", TestHelpers.Field(form, "xmlFileName"));
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void PrintAfterAPreviewGivesEachTickedWindowAPageOfItsOwn()
         {
             using (FormMain form = new FormMain())
             {
                 form.Show();
                 Application.DoEvents();
                 ArrayList printed = new ArrayList();
+                // The chart moves the page's origin to its centre, as the real one does.
                 typeof(FormMain).GetField("SendPrintCommandToSmithChartCallback", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .SetValue(form, new SendPrintCommandToSmithChart((s, e) => printed.Add(0)));
+                    .SetValue(form, new SendPrintCommandToSmithChart((s, e) => { printed.Add(0); e.Graphics.TranslateTransform(300, 400); }));
                 typeof(FormMain).GetField("SendPrintCommandToCirclesOverviewCallback", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .SetValue(form, new SendPrintCommandToCirclesOverview((s, e) => printed.Add(3)));
-                Array.Clear(CGlobals.PrinterArray, 0, CGlobals.PrinterArray.Length);
-                CGlobals.PrinterArray[0] = 1;
-                CGlobals.PrinterArray[3] = 1;
-
+                    .SetValue(form, new SendPrintCommandToCirclesOverview((s, e) => printed.Add(e.Graphics.Transform.OffsetX)));
                 PrintDocument document = (PrintDocument)TestHelpers.Field(form, "printDocument1");
                 document.PrintController = new PreviewPrintController();
-                document.Print();
 
-                Assert.Equal(new object[] { 0, 3 }, printed.ToArray());
+                Answer("OK", "FrmSetPrintData");
+                Answer("OK", "DialogForm");
+                TestHelpers.Call(form, "menuItemPrint_Click", form, EventArgs.Empty);
+
+                Assert.Equal(new object[] { 0, 0f }, printed.ToArray());
+                Assert.IsType<StandardPrintController>(document.PrintController);
                 Assert.Equal(0, CGlobals.iPrint);
             }
         }
@@ -127,25 +174,66 @@ namespace Smith_Chart.Tests
 
                 Assert.Equal(0, CGlobals.iCopyToClipboard);
                 Assert.StartsWith("f [GHz]\tK", Clipboard.GetText());
+                Assert.Equal("Gain table", ((FrmCopyToClipboard)TestHelpers.Field(form, "CopyToClipboard")).Controls[0].Text);
             }
         }
 
         [Fact]
-        public void SettingsOkSwitchesAndSetsTheReferenceImpedance()
+        public void CopiedChartStaysOnTheClipboard()
+        {
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                Application.DoEvents();
+                WhenShown<FrmCopyToClipboard>("FrmCopyToClipboard", dialog =>
+                {
+                    ((ListBox)TestHelpers.Field(dialog, "listBox1")).SelectedItem = CGlobals.CopyToClipboard.ScSmithChart;
+                    TestHelpers.Call(dialog, "buttonOK_Click", dialog, EventArgs.Empty);
+                    return true;
+                });
+                TestHelpers.Call(form, "menuItemCopyToClipboard_Click", form, EventArgs.Empty);
+                Application.DoEvents();
+
+                Assert.Equal(0, CGlobals.iCopyToClipboard);
+                Assert.True(Clipboard.ContainsImage());
+                // Asked for its data, the clipboard serialises the image: a disposed one throws.
+                Clipboard.GetText();
+            }
+        }
+
+        [Fact]
+        public void SettingsOkSwitchesAndIsKeptForTheNextStart()
         {
             CSettings.SetYPlaneOnOff(false);
-            using (FrmSettings dialog = new FrmSettings())
+            try
             {
-                dialog.Show();
-                CheckBox[] boxes = (CheckBox[])TestHelpers.Field(dialog, "checkBoxes");
-                boxes[2].Checked = true;
-                ((TextBox)TestHelpers.Field(dialog, "textBoxZ0")).Text = "75";
-                TestHelpers.Call(dialog, "buttonOK_Click", dialog, EventArgs.Empty);
+                using (FrmSettings dialog = new FrmSettings())
+                {
+                    dialog.Show();
+                    CheckBox[] boxes = (CheckBox[])TestHelpers.Field(dialog, "checkBoxes");
+                    boxes[2].Checked = true;
+                    boxes[4].Checked = false;
+                    ((TextBox)TestHelpers.Field(dialog, "textBoxZ0")).Text = "75";
+                    TestHelpers.Call(dialog, "buttonOK_Click", dialog, EventArgs.Empty);
+                }
+                Assert.True(CSettings.GetYPlaneOnOff());
+                Assert.Equal(75, CElement.Z0);
+                // What the next start reads: every setting kept, and the start mode.
+                Settings next = new Settings();
+                Assert.Equal("The field must contain a value.", next.MessageFieldMustContainAValue);
+                Assert.False(next.StartModeSmithChart);
+                using (FormMain form = new FormMain())
+                {
+                    form.Show();
+                    Assert.Equal(CConstants.SPLOT, CGlobals.Mode);
+                }
             }
-            Assert.True(CSettings.GetYPlaneOnOff());
-            Assert.Equal(75, CElement.Z0);
-            Settings.Default.DefaultZ0 = 50;
-            Settings.Default.Save();
+            finally
+            {
+                Settings.Default.DefaultZ0 = 50;
+                Settings.Default.StartModeSmithChart = true;
+                Settings.Default.Save();
+            }
         }
     }
 }

@@ -20,6 +20,7 @@ namespace Smith_Chart.Tests
                 Form chart = (Form)TestHelpers.Field(form, "SC");
                 Assert.Same(form, chart.MdiParent);
                 Assert.True(chart.Visible);
+                Assert.True(chart.Bottom <= ((Form)TestHelpers.Field(form, "DataPointsOverview")).Top);
                 Assert.Equal(CConstants.SMITH_CHART, CGlobals.Mode);
                 Assert.Equal("Demo version", ((ToolStripStatusLabel)TestHelpers.Field(form, "toolStripStatusLabelLic")).Text);
             }
@@ -76,6 +77,35 @@ namespace Smith_Chart.Tests
                 Assert.True(chart.Visible);
                 Assert.False(gainTable.Visible);
             }
+        }
+
+        [Fact]
+        public void OpeningAFileHidesS12AndS21UntilTheNewFileHasThem()
+        {
+            File.WriteAllText("open-test.s2p", "# GHz S MA R 50\n1 0.5 -45 4 90 0.1 30 0.5 0\n2 0.4 -90 3 60 0.1 20 0.4 0\n");
+            CSPlotFile.SPara.Clear();
+            CSGain.CGainParams.Clear();
+            new CFile().ReadSPLOTFile("open-test.s2p");
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                TestHelpers.Call(form, "menuItemModeSPlot_Click", form, EventArgs.Empty);
+                Application.DoEvents();
+                Form s12 = (Form)TestHelpers.Field(form, "S12W");
+                Assert.True(s12.Visible);
+                bool shownWhileOpening = true;
+                DesignPrintCopySettingsTests.WhenShown<FrmSParameters>("FrmSParameters", dialog =>
+                {
+                    shownWhileOpening = s12.Visible;
+                    dialog.DialogResult = DialogResult.Cancel;
+                    return true;
+                });
+                TestHelpers.Call(form, "menuItemOpen_Click", form, EventArgs.Empty);
+                Assert.False(shownWhileOpening);
+                Assert.True(s12.Visible);
+                TestHelpers.Call(form, "menuItemModeSmithChart_Click", form, EventArgs.Empty);
+            }
+            File.Delete("open-test.s2p");
         }
 
         [Fact]

@@ -131,6 +131,27 @@ namespace Smith_Chart.Tests
         }
 
         [Fact]
+        public void EditElementListsTheSchematicNamesAndKeepsASmallValue()
+        {
+            StartWith(50, 0);
+            CArrayList.Components.Add(new CElement { Typ = (int)EIdentElement.IdentSeriesLR, Value = 79.577e-9, Rbegin = 50 });
+            CArrayList.Datapoint.Add(new CDatapoint { R = 50, X = 50, Frequency = 1e9, IsRealDP = 0 });
+            using (FrmEditElement edit = new FrmEditElement())
+            {
+                edit.Show();
+                Assert.Equal("1: series L", ((ComboBox)TestHelpers.Field(edit, "comboBoxElement")).Text);
+                TextBox value = (TextBox)TestHelpers.Field(edit, "textBoxValue");
+                bool refused = false;
+                Timer timer = DesignPrintCopySettingsTests.WhenShown<Form>("MessageBoxForm", box => { refused = true; box.Close(); return true; });
+                TestHelpers.Call(edit, "textBox_Leave", value, EventArgs.Empty);
+                timer.Stop();
+                TestHelpers.Call(edit, "buttonOK_Click", edit, EventArgs.Empty);
+                Assert.False(refused);
+                Assert.Equal(79.577e-9, ((CElement)CArrayList.Components[0]).Value, 15);
+            }
+        }
+
+        [Fact]
         public void CursorWindowShowsTheImpedanceUnderTheMouse()
         {
             StartWith(50, 0);
