@@ -183,6 +183,25 @@ namespace Smith_Chart
             }
         }
 
+        /// <summary>
+        /// Gives the keys back to the active window once a dialog has closed, which Mono leaves out.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            if (this.Enabled && this.IsHandleCreated)
+            {
+                // After the dialog is hidden.
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    if ((this.ActiveMdiChild != null) && (this.ActiveMdiChild.ActiveControl != null))
+                    {
+                        this.ActiveMdiChild.ActiveControl.Focus();
+                    }
+                });
+            }
+        }
+
         private Form[] SmithChartWindows()
         {
             return new Form[] { this.SC, this.DataPointsOverview, this.CirclesOverview, this.schematic, this.CW };

@@ -154,10 +154,16 @@ namespace Smith_Chart.Tests
                     return true;
                 });
                 CArrayList.Gain.Clear();
+                FrmCirclesOverview overview = (FrmCirclesOverview)TestHelpers.Field(form, "CirclesOverview");
+                overview.Activate();
+                Application.DoEvents();
                 TestHelpers.Call(form, "menuItemCircles_Click", form, EventArgs.Empty);
+                Application.DoEvents();
 
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
                 Assert.False(dialog.Visible);
+                // The overview takes keys again, such as Delete.
+                Assert.True(((Control)TestHelpers.Field(overview, "dataGridView1")).Focused);
                 Gain gain = (Gain)Assert.Single(CArrayList.Gain);
                 Assert.Equal(float.MaxValue, gain.Gmax);
                 CComplex center;
