@@ -84,7 +84,8 @@ namespace Smith_Chart
 					SPara sPara = (SPara)CSPlotFile.SPara[i];
 					this.fMax = Math.Max((float)sPara.S12Mag, this.fMax);
 				}
-				FrmS12.DrawSDataPolarToPrinter(e, 2, checked(num2 / 2), this.fMax * 1.2f, 0, 0);
+				// A unilateral device has S12 = 0: its points lie in the centre at any scale.
+				FrmS12.DrawSDataPolarToPrinter(e, 2, checked(num2 / 2), (this.fMax > 0f) ? this.fMax * 1.2f : 1f, 0, 0);
 			}
 		}
 
@@ -117,7 +118,7 @@ namespace Smith_Chart
 					// The scale is the largest S12 magnitude plus 20%, so the outermost point
 					// lands at about 83% of the radius. With radius 171 and max 0.5, it sits
 					// 171*0.5/0.6 ≈ 142 px from the centre.
-					FrmS12.DrawSDataPolar(e, graphics, 2, fRadius, this.fMax * 1.2f, 0, 0);
+					FrmS12.DrawSDataPolar(e, graphics, 2, fRadius, (this.fMax > 0f) ? this.fMax * 1.2f : 1f, 0, 0);
 				}
 				// The flag is reset after one copy, so each request copies a single time.
 				if (CGlobals.iCopyToClipboard == 10)

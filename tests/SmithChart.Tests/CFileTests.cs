@@ -73,6 +73,7 @@ namespace Smith_Chart.Tests
             Assert.Equal(float.MaxValue, gain.Gpmax);
             using (FrmGainTable table = new FrmGainTable())
             using (FrmGainGraphs graph = new FrmGainGraphs())
+            using (FrmS12 s12 = new FrmS12())
             using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(700, 600))
             {
                 table.UpdateBangaloreAirlinesRout(table);
@@ -82,9 +83,10 @@ namespace Smith_Chart.Tests
                     grid.Rows[0].Cells[0].Value, grid.Rows[0].Cells[1].Value, grid.Rows[0].Cells[2].Value,
                     grid.Rows[0].Cells[3].Value, grid.Rows[0].Cells[4].Value, grid.Rows[0].Cells[5].Value });
 
-                // The paint threw on the infinite K and MSG.
+                // The gain graph threw on the infinite K and MSG, the S12 window on max |S12| = 0.
                 System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap);
                 TestHelpers.Call(graph, "FrmGainGraphs_Paint", graph, new PaintEventArgs(g, new System.Drawing.Rectangle(0, 0, 700, 600)));
+                TestHelpers.Call(s12, "frmS12Window_Paint", s12, new PaintEventArgs(g, new System.Drawing.Rectangle(0, 0, 700, 600)));
             }
         }
 
