@@ -205,10 +205,18 @@ namespace Smith_Chart
         /// </summary>
         internal static double KFactor(CComplex s11, CComplex s12, CComplex s21, CComplex s22)
         {
-            double delta = CComplex.cabs(CComplex.Determinante(s11, s12, s21, s22));
+            return TwoKS12S21(s11, s22, CComplex.Determinante(s11, s12, s21, s22)) / (2 * CComplex.cabs(s12 * s21));
+        }
+
+        /// <summary>
+        /// 2K|S12 S21| = 1 − |S11|² − |S22|² + |Δ|², finite also where S12 = 0 makes K infinite.
+        /// </summary>
+        private static double TwoKS12S21(CComplex s11, CComplex s22, CComplex delta)
+        {
             double s11Mag = CComplex.cabs(s11);
             double s22Mag = CComplex.cabs(s22);
-            return (1 - s11Mag * s11Mag - s22Mag * s22Mag + delta * delta) / (2 * CComplex.cabs(s12 * s21));
+            double deltaMag = CComplex.cabs(delta);
+            return 1 - s11Mag * s11Mag - s22Mag * s22Mag + deltaMag * deltaMag;
         }
 
         /// <summary>
@@ -274,9 +282,7 @@ namespace Smith_Chart
             double deltaMag = CComplex.cabs(delta);
             double d = 1 + gNormalized * (sMag * sMag - deltaMag * deltaMag);
             circleCenter = CComplex.Conj(c) * (gNormalized / d);
-            // 2K|S12 S21| written out, so that S12 = 0 gives no ∞·0.
-            double twoKS12S21 = 1 - Math.Pow(CComplex.cabs(s11), 2) - Math.Pow(CComplex.cabs(s22), 2) + deltaMag * deltaMag;
-            radius = Math.Sqrt(1 - twoKS12S21 * gNormalized + s12s21 * s12s21 * gNormalized * gNormalized) / Math.Abs(d);
+            radius = Math.Sqrt(1 - TwoKS12S21(s11, s22, delta) * gNormalized + s12s21 * s12s21 * gNormalized * gNormalized) / Math.Abs(d);
             return Exists(circleCenter, radius);
         }
 
