@@ -163,9 +163,9 @@ namespace Smith_Chart
                         }
                     } 
 
-                    // Visible and Highlight go into the check box columns as "True"/"False"
-                    // strings.
-                    string[] gainRow = new[] { singleGain.Visible.ToString(), singleGain.Highlight.ToString(), slabel };
+                    // Visible and Highlight go into the check box columns as bools, which Mono
+                    // needs to paint a tick.
+                    object[] gainRow = new object[] { singleGain.Visible, singleGain.Highlight, slabel };
                     dataGridView1.Rows.Add(gainRow);
                         
                     cgainCount++;
@@ -218,7 +218,7 @@ namespace Smith_Chart
                     }
                     
 
-                    string[] stableRow = new[] { singleStable.Visible.ToString(), singleStable.Highlight.ToString(), slabel };
+                    object[] stableRow = new object[] { singleStable.Visible, singleStable.Highlight, slabel };
                     dataGridView1.Rows.Add(stableRow);
                         
                     cstableCount++;
@@ -268,7 +268,7 @@ namespace Smith_Chart
                             }
                         }
 
-                        string[] noiseRow = new[] { singleNoise.Visible.ToString(), singleNoise.Highlight.ToString(), slabel };
+                        object[] noiseRow = new object[] { singleNoise.Visible, singleNoise.Highlight, slabel };
                         dataGridView1.Rows.Add(noiseRow);
                         
                         cnoiseCount++;
@@ -303,7 +303,7 @@ namespace Smith_Chart
                             }
                         }
 
-                        string[] noiseRow = new[] { singleNoise.Visible.ToString(), singleNoise.Highlight.ToString(), slabel };
+                        object[] noiseRow = new object[] { singleNoise.Visible, singleNoise.Highlight, slabel };
                         dataGridView1.Rows.Add(noiseRow);
                       
                         cnoiseCount++;
@@ -358,8 +358,7 @@ namespace Smith_Chart
                 {
 
                     // The grid is ReadOnly, so check box cells do not toggle on their own. The
-                    // value is flipped here by hand. Convert.ToBoolean accepts both the
-                    // "True"/"False" strings written at build time and real bools.
+                    // value is flipped here by hand.
                     dataGridView1.Rows[e.RowIndex].Cells[0].Value = !Convert.ToBoolean(dataGridView1.Rows[e.RowIndex].Cells[0].Value);
 
                     if (typeString.Equals("G"))

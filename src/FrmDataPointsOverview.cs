@@ -164,7 +164,7 @@ public partial class FrmDataPointsOverview : Form
                         {
                             if (Smith_Chart.CDatapoint.StartDP == T.IndexOfDP)
                             {
-                                String[] SR = new string[5] { "true", string.Format("DP {0}", T.IndexOfDP + 1), string.Format("({0:0.000} + j{1:0.000}) Ω", T.R, T.X), string.Format("Q={0:0.000}", a), string.Format("{0:0.000}", CMath.FloatToString(T.Frequency, 1, "Hz")) };
+                                object[] SR = new object[5] { true, string.Format("DP {0}", T.IndexOfDP + 1), string.Format("({0:0.000} + j{1:0.000}) Ω", T.R, T.X), string.Format("Q={0:0.000}", a), string.Format("{0:0.000}", CMath.FloatToString(T.Frequency, 1, "Hz")) };
                                 dataGridView1.Rows.Add(SR);
                                 // Selecting by IndexOfDP relies on row position, list index and
                                 // StartDP sharing one numbering, the same numbering the click
@@ -174,7 +174,7 @@ public partial class FrmDataPointsOverview : Form
 
                             else
                             {
-                                String[] SR = new string[5] { "false", string.Format("DP {0}", T.IndexOfDP + 1), string.Format("({0:0.000} + j{1:0.000}) Ω", T.R, T.X), string.Format("Q={0:0.000}", a), string.Format("{0:0.000}", CMath.FloatToString(T.Frequency, 1, "Hz")) };
+                                object[] SR = new object[5] { false, string.Format("DP {0}", T.IndexOfDP + 1), string.Format("({0:0.000} + j{1:0.000}) Ω", T.R, T.X), string.Format("Q={0:0.000}", a), string.Format("{0:0.000}", CMath.FloatToString(T.Frequency, 1, "Hz")) };
                                 dataGridView1.Rows.Add(SR);
                             }
                         }
@@ -182,13 +182,13 @@ public partial class FrmDataPointsOverview : Form
                         {
                             if (Smith_Chart.CDatapoint.StartDP == T.IndexOfDP)
                             {
-                                String[] SR = new string[5] { "true", string.Format("DP {0}", T.IndexOfDP + 1), string.Format("({0:0.000} - j{1:0.000}) Ω", T.R, Math.Abs(T.X)), string.Format("Q={0:0.000}", a), string.Format("{0:0.000}", CMath.FloatToString(T.Frequency, 1, "Hz")) };
+                                object[] SR = new object[5] { true, string.Format("DP {0}", T.IndexOfDP + 1), string.Format("({0:0.000} - j{1:0.000}) Ω", T.R, Math.Abs(T.X)), string.Format("Q={0:0.000}", a), string.Format("{0:0.000}", CMath.FloatToString(T.Frequency, 1, "Hz")) };
                                 dataGridView1.Rows.Add(SR);
                                 dataGridView1.Rows[T.IndexOfDP].Selected = true;
                             }
                             else
                             {
-                                String[] SR = new string[5] { "false", string.Format("DP {0}", T.IndexOfDP + 1), string.Format("({0:0.000} - j{1:0.000}) Ω", T.R, Math.Abs(T.X)), string.Format("Q={0:0.000}", a), string.Format("{0:0.000}", CMath.FloatToString(T.Frequency, 1, "Hz")) };
+                                object[] SR = new object[5] { false, string.Format("DP {0}", T.IndexOfDP + 1), string.Format("({0:0.000} - j{1:0.000}) Ω", T.R, Math.Abs(T.X)), string.Format("Q={0:0.000}", a), string.Format("{0:0.000}", CMath.FloatToString(T.Frequency, 1, "Hz")) };
                                 dataGridView1.Rows.Add(SR);
 
                             }
@@ -204,12 +204,12 @@ public partial class FrmDataPointsOverview : Form
                         if (T.X >= 0)
                         {
 
-                            String[] SR = new string[5] { "false", string.Format("TP {0}", T.IndexOfDP + 1), string.Format("({0:0.000} + j{1:0.000}) Ω", T.R, T.X), string.Format("Q={0:0.000}", a), string.Format("{0:0.000}", CMath.FloatToString(T.Frequency, 1, "Hz")) };
+                            object[] SR = new object[5] { false, string.Format("TP {0}", T.IndexOfDP + 1), string.Format("({0:0.000} + j{1:0.000}) Ω", T.R, T.X), string.Format("Q={0:0.000}", a), string.Format("{0:0.000}", CMath.FloatToString(T.Frequency, 1, "Hz")) };
                             dataGridView1.Rows.Add(SR);
                         }
                         else
                         {
-                            String[] SR = new string[5] { "false", string.Format("TP {0}", T.IndexOfDP + 1), string.Format("({0:0.000} - j{1:0.000}) Ω", T.R, Math.Abs(T.X)), string.Format("Q={0:0.000}", a), string.Format("{0:0.000}", CMath.FloatToString(T.Frequency, 1, "Hz")) };
+                            object[] SR = new object[5] { false, string.Format("TP {0}", T.IndexOfDP + 1), string.Format("({0:0.000} - j{1:0.000}) Ω", T.R, Math.Abs(T.X)), string.Format("Q={0:0.000}", a), string.Format("{0:0.000}", CMath.FloatToString(T.Frequency, 1, "Hz")) };
                             dataGridView1.Rows.Add(SR);
                         }
                     }
