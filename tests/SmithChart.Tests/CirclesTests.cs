@@ -219,6 +219,30 @@ namespace Smith_Chart.Tests
         }
 
         [Fact]
+        public void OverviewBoxesShowVisibleAndHighlightedAndAClickedTickStays()
+        {
+            using (FrmCircles dialog = Open())
+            using (FormMain form = new FormMain())
+            {
+                CArrayList.Gain.Add(new Gain { S11re = 0.5f, S21re = 2, S12re = 0.1f, S22re = 0.5f, P = 3, GainType = CConstants.AvPowerGain, Typ = 1, Highlight = true });
+                form.Show();
+                Application.DoEvents();
+                FrmCirclesOverview overview = (FrmCirclesOverview)TestHelpers.Field(form, "CirclesOverview");
+                DataGridView grid = (DataGridView)TestHelpers.Field(overview, "dataGridView1");
+                // Mono paints a tick only for a bool value.
+                Assert.Equal(new object[] { true, true }, new[] { grid.Rows[0].Cells[0].Value, grid.Rows[0].Cells[1].Value });
+                int paints = 0;
+                ((Form)TestHelpers.Field(form, "SC")).Paint += delegate { paints++; };
+                TestHelpers.Call(overview, "dataGridView1_CellContentClick_1", grid, new DataGridViewCellEventArgs(0, 0));
+                Application.DoEvents();
+                Assert.False(((Gain)CArrayList.Gain[0]).Visible);
+                Assert.True(paints > 0);
+                overview.UpdateBangaloreAirlinesRout(null);
+                Assert.Equal(new object[] { false, true }, new[] { grid.Rows[0].Cells[0].Value, grid.Rows[0].Cells[1].Value });
+            }
+        }
+
+        [Fact]
         public void OverviewDeleteKeyRemovesTheClickedCircleFromTheChart()
         {
             using (FrmCircles dialog = Open())

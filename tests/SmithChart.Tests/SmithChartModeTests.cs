@@ -97,6 +97,25 @@ namespace Smith_Chart.Tests
         }
 
         [Fact]
+        public void StartDatapointBoxIsTickedAndFollowsTheClick()
+        {
+            StartWith(100, 50);
+            CArrayList.Datapoint.Add(new CDatapoint { R = 25, X = -30, Frequency = 5e8, IsRealDP = 1, IndexOfDP = 1 });
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                Application.DoEvents();
+                Form overview = (Form)TestHelpers.Field(form, "DataPointsOverview");
+                DataGridView grid = (DataGridView)TestHelpers.Field(overview, "dataGridView1");
+                // Mono paints a tick only for a bool value.
+                Assert.Equal(new object[] { true, false }, new[] { grid.Rows[0].Cells[0].Value, grid.Rows[1].Cells[0].Value });
+                TestHelpers.Call(overview, "dataGridView1_CellContentClick", grid, new DataGridViewCellEventArgs(0, 1));
+                Assert.Equal(1, CDatapoint.StartDP);
+                Assert.Equal(new object[] { false, true }, new[] { grid.Rows[0].Cells[0].Value, grid.Rows[1].Cells[0].Value });
+            }
+        }
+
+        [Fact]
         public void RlcElementIsAddedEditedUndoneAndRedone()
         {
             StartWith(50, 0);
