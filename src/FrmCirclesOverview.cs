@@ -40,9 +40,9 @@ namespace Smith_Chart
 
         private void frmDataPointsOverview_FormClosing(object sender, FormClosingEventArgs e)
         {           
-            // Only Application.Exit closes the form. Every other close is cancelled, so the window
-            // stays alive and can be shown again.
-            if (e.CloseReason != CloseReason.ApplicationExitCall)
+            // The user's own close is cancelled, so the window stays alive and can be shown again;
+            // the main window and the system may close it.
+            if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
             }

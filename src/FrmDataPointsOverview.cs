@@ -84,8 +84,8 @@ public partial class FrmDataPointsOverview : Form
     #region Form Events
     private void frmDataPointsOverview_FormClosing(object sender, FormClosingEventArgs e)
     {
-        // Cancel the Closing event from closing the form.
-        if (e.CloseReason != CloseReason.ApplicationExitCall)
+        // Only the user's own close is cancelled; the main window and the system may close the form.
+        if (e.CloseReason == CloseReason.UserClosing)
             e.Cancel = true;
     }
     #endregion

@@ -69,7 +69,7 @@ namespace Smith_Chart
 
         private void FrmGainGraphs_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason != CloseReason.ApplicationExitCall)
+            if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
             }

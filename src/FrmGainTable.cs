@@ -82,7 +82,7 @@ namespace Smith_Chart
 
         private void FrmGainTable_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason != CloseReason.ApplicationExitCall)
+            if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
             }

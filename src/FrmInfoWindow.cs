@@ -91,9 +91,9 @@ namespace Smith_Chart
 
         private void frmInfoWindow_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Only Application.Exit may close the form. Every other close reason is cancelled,
-            // including the user's and the owner's.
-            if (e.CloseReason != CloseReason.ApplicationExitCall)
+            // The user's own close is cancelled; the main window and the system may close the
+            // form.
+            if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
             }

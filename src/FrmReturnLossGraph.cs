@@ -847,9 +847,9 @@ namespace Smith_Chart
 
         private void frmReturnLossGraph_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Every close reason other than Application.Exit is cancelled, so the instance stays
-            // alive until Application.Exit.
-            if (e.CloseReason != CloseReason.ApplicationExitCall)
+            // The user's own close is cancelled, so the instance stays alive until the main window
+            // or the system closes it.
+            if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
             }

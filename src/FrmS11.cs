@@ -283,9 +283,9 @@ namespace Smith_Chart
 		
 		private void SxxWindowClosing(System.Object sender,FormClosingEventArgs e)
 		{
-			// Any close other than Application.Exit is cancelled, so the window is only ever
-			// hidden or kept.
-			if (e.CloseReason != System.Windows.Forms.CloseReason.ApplicationExitCall)
+			// The user's own close is cancelled, so the window is only ever hidden or kept; the
+			// main window and the system may close it.
+			if (e.CloseReason == System.Windows.Forms.CloseReason.UserClosing)
 			{
 				e.Cancel = true;
 			}

@@ -260,9 +260,9 @@ namespace Smith_Chart
 
 		private void S12Window_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Any close other than an application exit is cancelled, so the window stays open
-			// until the app exits.
-			if (e.CloseReason != CloseReason.ApplicationExitCall)
+			// The user's own close is cancelled, so the window stays open until the main window
+			// or the system closes it.
+			if (e.CloseReason == CloseReason.UserClosing)
 			{
 				e.Cancel = true;
 			}

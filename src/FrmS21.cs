@@ -355,9 +355,9 @@
       /// <param name="e"></param>
       private void S21Window_FormClosing(object sender, FormClosingEventArgs e)
       {
-        // Every close reason except Application.Exit is cancelled, including a user closing the
-        // window, so the form stays alive for the whole session.
-        if (e.CloseReason != CloseReason.ApplicationExitCall)
+        // A user closing the window is cancelled, so the form stays alive until the main window
+        // or the system closes it.
+        if (e.CloseReason == CloseReason.UserClosing)
         {
           e.Cancel = true;
         }//if

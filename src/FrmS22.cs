@@ -340,9 +340,9 @@ namespace Smith_Chart
         /// <param name="e">Closing Event Arguments</param>
         private void S22Window_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Any close not started by Application.Exit is cancelled, so the window stays open
-            // until the application itself exits.
-            if (e.CloseReason != CloseReason.ApplicationExitCall)
+            // The user's own close is cancelled, so the window stays open until the main window
+            // or the system closes it.
+            if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
             }

@@ -27,6 +27,23 @@ namespace Smith_Chart.Tests
         }
 
         [Fact]
+        public void ClosingTheMainWindowClosesItsWindows()
+        {
+            CGlobals.SmithNeedToBeSaved = false;
+            FormMain form = new FormMain();
+            form.Show();
+            Application.DoEvents();
+            Form overview = (Form)TestHelpers.Field(form, "DataPointsOverview");
+            Form info = (Form)TestHelpers.Field(form, "InfoWindow");
+            overview.Close();
+            Assert.False(overview.IsDisposed);
+
+            form.Close();
+            Assert.True(form.IsDisposed);
+            Assert.True(overview.IsDisposed && info.IsDisposed);
+        }
+
+        [Fact]
         public void ZoomStaysWithinItsLimits()
         {
             using (FormMain form = new FormMain())
