@@ -651,8 +651,8 @@ namespace Smith_Chart
         }
 
         /// <summary>
-        /// Prints one ticked window of the current mode a page, in slot order; CGlobals.iPrint
-        /// counts the pages of the current print.
+        /// Prints the ticked windows of the current mode in slot order, each from a new page;
+        /// CGlobals.iPrint counts the windows of the current print.
         /// </summary>
         private void ThePrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -672,7 +672,11 @@ namespace Smith_Chart
                 this.PrintCallback((int)ticked[CGlobals.iPrint]).DynamicInvoke(sender, e);
                 e.Graphics.Restore(state);
             }
-            CGlobals.iPrint++;
+            // A window that asks for another page keeps its turn.
+            if (!e.HasMorePages)
+            {
+                CGlobals.iPrint++;
+            }
             e.HasMorePages = CGlobals.iPrint < ticked.Count;
             if (!e.HasMorePages)
             {

@@ -18,6 +18,10 @@ namespace Smith_Chart
 
         private DataGridViewCheckBoxColumn column1 = new DataGridViewCheckBoxColumn();
         private DataGridViewCheckBoxColumn column2 = new DataGridViewCheckBoxColumn();
+        /// <summary>
+        /// The first row of the next print page.
+        /// </summary>
+        private int iPrintRow;
 
         //Constructor
         public FrmCirclesOverview()
@@ -443,8 +447,15 @@ namespace Smith_Chart
             string slongString="";
             string pong="";
 
-            for (int i = 0; i < dataGridView1.Rows.Count; i++)
+            for (int i = this.iPrintRow; i < dataGridView1.Rows.Count; i++)
             {
+                // A row that does not fit, up to three lines, goes on the next page.
+                if (counter + 3 * (int)CGlobals.font.Height > e.MarginBounds.Height)
+                {
+                    this.iPrintRow = i;
+                    e.HasMorePages = true;
+                    return;
+                }
                 slongString = "";
                 pong = string.Format("{0}",dataGridView1.Rows[i].Cells[2].Value);
                 
@@ -486,6 +497,7 @@ namespace Smith_Chart
                     counter = counter + 3* (int)CGlobals.font.Height;
                 }
             }
+            this.iPrintRow = 0;
         }
 
         private void dataGridView1_KeyDown(object sender, KeyEventArgs e)

@@ -14,6 +14,10 @@ namespace Smith_Chart
         private ListBox listBox1;
         private IContainer components;
         private string Filename = "";
+        /// <summary>
+        /// The first file line of the next print page.
+        /// </summary>
+        private int iPrintLine;
 
         public FrmInfoWindow()
         {
@@ -207,10 +211,27 @@ namespace Smith_Chart
                         s = s.Replace(" ", "   ");
                     }
                     this.listBox1.Items.Add(s);
-                    e.Graphics.DrawString(s + "\n", CGlobals.font, Brushes.Black, (float)e.MarginBounds.X, (float)(e.MarginBounds.Y + num));
-                    num += CGlobals.font.Height;
+                    // The lines from iPrintLine on that fit this page; the next page goes on from
+                    // the first that does not.
+                    if ((iIndex >= this.iPrintLine) && !e.HasMorePages)
+                    {
+                        if (num + CGlobals.font.Height > e.MarginBounds.Height)
+                        {
+                            this.iPrintLine = iIndex;
+                            e.HasMorePages = true;
+                        }
+                        else
+                        {
+                            e.Graphics.DrawString(s + "\n", CGlobals.font, Brushes.Black, (float)e.MarginBounds.X, (float)(e.MarginBounds.Y + num));
+                            num += CGlobals.font.Height;
+                        }
+                    }
                     iIndex++;
                 }
+            }
+            if (!e.HasMorePages)
+            {
+                this.iPrintLine = 0;
             }
         }
 

@@ -153,6 +153,44 @@ namespace Smith_Chart.Tests
         }
 
         [Fact]
+        public void LongListsAndFilesGoOnFurtherPages()
+        {
+            FillDesign(150);
+            for (int i = 0; i < 60; i++)
+            {
+                CArrayList.Gain.Add(new Gain { P = i, Typ = 1 });
+            }
+            CSPlotFile.CompleteData.Clear();
+            for (int i = 0; i < 150; i++)
+            {
+                CSPlotFile.CompleteData.Add(string.Format("{0} 0.5 -45", i + 1));
+            }
+            CSPlotFile.SPlotFileOpen = true;
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                Application.DoEvents();
+                PrintDocument document = (PrintDocument)TestHelpers.Field(form, "printDocument1");
+                // The datapoints, the circles and the file info, each alone.
+                foreach (int slot in new int[] { 2, 3, 28 })
+                {
+                    CGlobals.Mode = (slot == 28) ? CConstants.SPLOT : CConstants.SMITH_CHART;
+                    Array.Clear(CGlobals.PrinterArray, 0, CGlobals.PrinterArray.Length);
+                    CGlobals.PrinterArray[slot] = 1;
+                    PreviewPrintController preview = new PreviewPrintController();
+                    document.PrintController = preview;
+                    document.Print();
+                    Assert.True(preview.GetPreviewPageInfo().Length > 1, "slot " + slot);
+                    Assert.Equal(0, CGlobals.iPrint);
+                }
+                CGlobals.Mode = CConstants.SMITH_CHART;
+            }
+            CSPlotFile.SPlotFileOpen = false;
+            CSPlotFile.CompleteData.Clear();
+            CArrayList.Gain.Clear();
+        }
+
+        [Fact]
         public void CopyDialogChoiceReachesTheGainTable()
         {
             File.WriteAllText("copy-test.s2p", "# GHz S MA R 50\n1 0.5 -45 4 90 0.1 30 0.5 0\n");
