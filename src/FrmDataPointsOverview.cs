@@ -230,7 +230,7 @@ public partial class FrmDataPointsOverview : Form
                 string Concat = null;
 
 
-                // Cells are tab-separated, the header ends with \n and each row ends with \r.
+                // Cells are tab-separated, and the header and each row end with \n.
                 Concat += string.Format("Start Datapoint\tPoint\t\tZ\t\t\t\tQ\t\t\tFrequency\n");
 
                 for (int i = 0; i < dataGridView1.Rows.Count; i++)
@@ -239,7 +239,7 @@ public partial class FrmDataPointsOverview : Form
                     Concat += string.Format("{0}\t\t", dataGridView1.Rows[i].Cells[1].Value);
                     Concat += string.Format("{0}\t\t", dataGridView1.Rows[i].Cells[2].Value);
                     Concat += string.Format("{0}\t\t", dataGridView1.Rows[i].Cells[3].Value);
-                    Concat += string.Format("{0}\r", dataGridView1.Rows[i].Cells[4].Value);
+                    Concat += string.Format("{0}\n", dataGridView1.Rows[i].Cells[4].Value);
            
                 }
 
@@ -261,6 +261,11 @@ public partial class FrmDataPointsOverview : Form
             // The marker's first character is the circle type. The rest, up to ':', is a 1-based
             // ID. For example, "G2:..." removes Gain[1].
             String s = CGlobals.sSelectedCircleTomark;
+            // With no circle selected there is nothing to remove.
+            if (s == null)
+            {
+                return;
+            }
             String[] SelectcircleMark = s.Split(':');
 
             String TypeOfCircle = (SelectcircleMark[0]).Substring(0, 1);
@@ -328,7 +333,8 @@ public partial class FrmDataPointsOverview : Form
 
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            // A click on the column header has row index -1.
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 CDatapoint T = new CDatapoint();
                 T = (CDatapoint)CArrayList.Datapoint[e.RowIndex];

@@ -112,6 +112,12 @@ namespace Smith_Chart.Tests
                 TestHelpers.Call(overview, "dataGridView1_CellContentClick", grid, new DataGridViewCellEventArgs(0, 1));
                 Assert.Equal(1, CDatapoint.StartDP);
                 Assert.Equal(new object[] { false, true }, new[] { grid.Rows[0].Cells[0].Value, grid.Rows[1].Cells[0].Value });
+
+                // A click on the column header, and Remove Circle with no circle selected, change nothing.
+                TestHelpers.Call(overview, "dataGridView1_CellContentClick", grid, new DataGridViewCellEventArgs(0, -1));
+                CGlobals.sSelectedCircleTomark = null;
+                TestHelpers.Call(overview, "toolStripMenuItem1_Click", overview, EventArgs.Empty);
+                Assert.Equal(1, CDatapoint.StartDP);
             }
         }
 
