@@ -39,9 +39,9 @@ namespace Smith_Chart
 
             // Highlights are cleared on every click so that only the field failing this attempt
             // stays red.
-            textBox1.BackColor = SystemColors.Control;
-            textBox2.BackColor = SystemColors.Control;
-            textBox3.BackColor = SystemColors.Control;
+            textBox1.BackColor = SystemColors.Window;
+            textBox2.BackColor = SystemColors.Window;
+            textBox3.BackColor = SystemColors.Window;
 
             //Check the data...
             if (textBox1.Text.Length == 0)
@@ -133,6 +133,13 @@ namespace Smith_Chart
                 MessageBox.Show("Value must be > or equal 0", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 textBox3.BackColor = Color.Red;
                 textBox3.Focus();
+                return;
+            }
+
+            // The branch is computed at the start datapoint's frequency.
+            if (CArrayList.Datapoint.Count == 0)
+            {
+                MessageBox.Show("Enter a datapoint first.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 

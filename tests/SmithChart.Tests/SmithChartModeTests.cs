@@ -124,7 +124,7 @@ namespace Smith_Chart.Tests
         [Fact]
         public void RlcElementIsAddedEditedUndoneAndRedone()
         {
-            StartWith(50, 0);
+            StartWith(0, 0);
             using (FormMain form = new FormMain())
             using (FrmRLCParallel rlc = new FrmRLCParallel())
             {
@@ -132,6 +132,12 @@ namespace Smith_Chart.Tests
                 ((TextBox)TestHelpers.Field(rlc, "textBox1")).Text = "100";
                 ((TextBox)TestHelpers.Field(rlc, "textBox2")).Text = "1";
                 ((TextBox)TestHelpers.Field(rlc, "textBox3")).Text = "25.33029591";
+                // Without a datapoint there is no frequency: the element is refused.
+                DesignPrintCopySettingsTests.WhenShown<Form>("MessageBoxForm", box => { box.Close(); return true; });
+                TestHelpers.Call(rlc, "button1_Click", rlc, EventArgs.Empty);
+                Assert.Empty(CArrayList.Components);
+
+                StartWith(50, 0);
                 TestHelpers.Call(rlc, "button1_Click", rlc, EventArgs.Empty);
 
                 // At resonance the branch is 100 Ω, in parallel with the 50 Ω load.
