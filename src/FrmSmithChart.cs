@@ -232,7 +232,7 @@ namespace Smith_Chart
                 return;
             }
             CComplex z = CComplex.CMul(CComplex.CAdd(1, gamma) / CComplex.CSub(1, gamma), CElement.Z0);
-            SetParameterValueCallback(z.x, z.y, CMath.G_(z.x, z.y), -CMath.B_(z.x, z.y), Math.Atan2(gamma.y, gamma.x) * 180 / Math.PI, reflex);
+            SetParameterValueCallback(z.x, z.y, CMath.G_(z.x, z.y), CMath.B_(z.x, z.y), Math.Atan2(gamma.y, gamma.x) * 180 / Math.PI, reflex);
         }
 
         private void FrmSmithChart_Paint(object sender, PaintEventArgs e)

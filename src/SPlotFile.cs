@@ -343,13 +343,13 @@ namespace Smith_Chart
                 // The admittance suffix also follows the DefaultZ0 band: S below 20, mS from 20 to
                 // below 10000, and micro-siemens from 10000 up.
                 if (Settings.Default.DefaultZ0 < 20)
-                    tbCurrentPointY.Text = string.Format("({0:0.00}-j{1:0.00})S", StrOne, StrTwo);    
+                    tbCurrentPointY.Text = string.Format("({0:0.00}+j{1:0.00})S", StrOne, StrTwo);    
                 else if (Settings.Default.DefaultZ0 >= 20 & Settings.Default.DefaultZ0 < 500)
-                    tbCurrentPointY.Text = string.Format("({0:0.00}-j{1:0.00})mS", StrOne, StrTwo);
+                    tbCurrentPointY.Text = string.Format("({0:0.00}+j{1:0.00})mS", StrOne, StrTwo);
                 else if (Settings.Default.DefaultZ0 >= 500 & Settings.Default.DefaultZ0 < 10000)
-                    tbCurrentPointY.Text = string.Format("({0:0.00}-j{1:0.00})mS", StrOne, StrTwo); 
+                    tbCurrentPointY.Text = string.Format("({0:0.00}+j{1:0.00})mS", StrOne, StrTwo); 
                 else if (Settings.Default.DefaultZ0 >= 10000)
-                    tbCurrentPointY.Text = string.Format("({0:0.00}-j{1:0.00})μS", StrOne, StrTwo); 
+                    tbCurrentPointY.Text = string.Format("({0:0.00}+j{1:0.00})μS", StrOne, StrTwo); 
             }
 
             // This is a second independent test rather than an else. If fB is NaN, neither block
@@ -361,13 +361,13 @@ namespace Smith_Chart
                 StrTwo = CMath.FormatToStringCurrentPointSiemens(Math.Abs(fB), 2, "S");
 
                 if (Settings.Default.DefaultZ0 < 20)
-                    tbCurrentPointY.Text = string.Format("({0:0.00}+j{1:0.00})S", StrOne, StrTwo);    
+                    tbCurrentPointY.Text = string.Format("({0:0.00}-j{1:0.00})S", StrOne, StrTwo);    
                 else if (Settings.Default.DefaultZ0 >= 20 & Settings.Default.DefaultZ0 < 500)
-                    tbCurrentPointY.Text = string.Format("({0:0.00}+j{1:0.00})mS", StrOne, StrTwo);
+                    tbCurrentPointY.Text = string.Format("({0:0.00}-j{1:0.00})mS", StrOne, StrTwo);
                 else if (Settings.Default.DefaultZ0 >= 500 & Settings.Default.DefaultZ0 < 10000)
-                    tbCurrentPointY.Text = string.Format("({0:0.00}+j{1:0.00})mS", StrOne, StrTwo);
+                    tbCurrentPointY.Text = string.Format("({0:0.00}-j{1:0.00})mS", StrOne, StrTwo);
                 else if (Settings.Default.DefaultZ0 >= 10000)
-                    tbCurrentPointY.Text = string.Format("({0:0.00}+j{1:0.00})uS", StrOne, StrTwo);
+                    tbCurrentPointY.Text = string.Format("({0:0.00}-j{1:0.00})uS", StrOne, StrTwo);
             }
             
             // This shows the reflection as magnitude and angle, each with three decimals, with a

@@ -199,6 +199,9 @@ namespace Smith_Chart.Tests
                 double r = 50 * (1 + gamma) / (1 - gamma);
                 FrmCurrentPoint cursor = (FrmCurrentPoint)TestHelpers.Field(form, "CW");
                 Assert.Equal(string.Format("({0:0.00}+j0.00)Ω", r), ((TextBox)TestHelpers.Field(cursor, "tbCurrentPointZ")).Text);
+                // Z = -j50 Ω is Y = +j20 mS.
+                cursor.SetParamValueCallbackFn(0, -50, CMath.G_(0, -50), CMath.B_(0, -50), -90, 1);
+                Assert.Equal("(0.00+j20.00)mS", ((TextBox)TestHelpers.Field(cursor, "tbCurrentPointY")).Text);
             }
         }
     }
