@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace Smith_Chart
 {
     /// <summary>
-    /// Static holder for the unit name lists. The lists are shared by every caller and are never
-    /// cleared.
+    /// Static holder for the unit name lists. The lists are shared by every caller and are filled
+    /// anew on each call.
     /// </summary>
     public static class Units
     {
@@ -16,8 +16,8 @@ namespace Smith_Chart
         private static ArrayList laenge = new ArrayList();
 
         /// <summary>
-        /// Each call appends the four names to the same shared list again and returns that list, so
-        /// a second call yields eight entries.
+        /// Each call fills the same shared list with the four names and returns that list, so a
+        /// second call still yields four entries.
         /// </summary>
         public static ArrayList Frequency()
         {
@@ -63,6 +63,7 @@ namespace Smith_Chart
         /// </summary>
         public static ArrayList Laenge()
         {
+            laenge.Clear();
             laenge.Add("m");
             laenge.Add("mm");
             laenge.Add("um");

@@ -179,6 +179,9 @@ namespace Smith_Chart.Tests
                 TestHelpers.Call(edit, "buttonOK_Click", edit, EventArgs.Empty);
                 Assert.False(refused);
                 Assert.Equal(79.577e-9, ((CElement)CArrayList.Components[0]).Value, 15);
+                // The unit lists are shared: a second form gets the same names, not twice as many.
+                Units.Laenge();
+                Assert.Equal(7, Units.Laenge().Count);
             }
         }
 
