@@ -389,14 +389,16 @@ namespace Smith_Chart
             }
             else
             {
-                // With no row selected the exception is swallowed. The previous
-                // SelectedDataForNoiseCircles is kept and the form still closes.
+                // With no row selected there is no selection: the callers then take nothing.
                 try
                 {
                     int Nr = dataGridView1.SelectedRows[0].Index;
                     CGlobals.SelectedDataForNoiseCircles = (SPara)CSPlotFile.SPara[Nr];
                 }
-                catch { }
+                catch
+                {
+                    CGlobals.SelectedDataForNoiseCircles = null;
+                }
                 
                 Close();
                  
@@ -405,16 +407,13 @@ namespace Smith_Chart
         }
 
         /// <summary>
-        /// The grid is emptied before the dialog is shown. Cancelling therefore leaves an empty
-        /// table with iSplotFileType at 2. The previous file data stays in memory.
+        /// The grid is emptied once a file was chosen. Cancelling leaves the table and the
+        /// previous file data as they were.
         /// </summary>
         private void btnFileSelect_Click(object sender, EventArgs e)
         {
            
             CFile file1 = new CFile();
-            dataGridView1.Rows.Clear();
-            dataGridView1.Columns.Clear();
-            CGlobals.iSplotFileType = 2;
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Filter = "S2p-files|*.s2p|Text-files|*.txt|CITI-Files|*.CITI;*.CTI|S1p-Files|*.s1p;";
 
@@ -422,6 +421,9 @@ namespace Smith_Chart
             switch (dResult)
             {
                 case DialogResult.OK:
+                    dataGridView1.Rows.Clear();
+                    dataGridView1.Columns.Clear();
+                    CGlobals.iSplotFileType = 2;
                     // Noise data, gain data, parameter rows and the open flags are cleared only
                     // after a file was chosen. RemoveRange(0, Count) empties each list.
                     CSPlotFile.SNoisePara.Clear();
@@ -438,20 +440,20 @@ namespace Smith_Chart
                     SPara.S11Exist = false;
                     SPara.S12Exist = false;
                     SPara.S21Exist = false;
-                    SPara.S21Exist = false;
+                    SPara.S22Exist = false;
                     SParaCount = CSPlotFile.CompleteData.Count;
                     CSPlotFile.CompleteData.RemoveRange(0, SParaCount);
 
-                    // Contains matches the text anywhere in the full path and is case-sensitive,
-                    // and the first matching branch wins. Casings not listed, such as .Cti or
-                    // .S2p, match no branch and no reader runs.
-                    if ((openFileDialog1.FileName.Contains(".CITI") == true) || (openFileDialog1.FileName.Contains(".citi") == true) || (openFileDialog1.FileName.Contains(".CTI") == true) || (openFileDialog1.FileName.Contains(".cti") == true))
+                    // Contains matches the text anywhere in the full path, in any casing, and the
+                    // first matching branch wins.
+                    string FileName = openFileDialog1.FileName.ToLowerInvariant();
+                    if ((FileName.Contains(".citi") == true) || (FileName.Contains(".cti") == true))
                     {
                         file1.ReadCITIFile(openFileDialog1.FileName);
                         CGlobals.iSplotFileType = 3;
                         this.Refresh();
                     }
-                    else if ((openFileDialog1.FileName.Contains(".s1p") == true) || (openFileDialog1.FileName.Contains(".S1P") == true) || (openFileDialog1.FileName.Contains(".S1p") == true) || (openFileDialog1.FileName.Contains(".s1P") == true))
+                    else if (FileName.Contains(".s1p") == true)
                     {
                         file1.ReadS1PFile(openFileDialog1.FileName);
                         CGlobals.iSplotFileType = 1;
@@ -460,14 +462,14 @@ namespace Smith_Chart
                         CActualPart.ActualElement = 99;
                         CSPlotFile.SPlotFileOpen = true;
                     }
-                    else if ((openFileDialog1.FileName.Contains(".s2p") == true) || (openFileDialog1.FileName.Contains(".S2P") == true))
+                    else if (FileName.Contains(".s2p") == true)
                     {
                         file1.ReadSPLOTFile(openFileDialog1.FileName);
                         CGlobals.iSplotFileType = 2;
                         CActualPart.ActualElement = 99;
                         CSPlotFile.SPlotFileOpen = true;
                     }
-                    else if ((openFileDialog1.FileName.Contains(".txt") == true) || (openFileDialog1.FileName.Contains(".TXT") == true))
+                    else if (FileName.Contains(".txt") == true)
                     {
                         file1.ReadEZNECFile(openFileDialog1.FileName);
                         CGlobals.iSplotFileType = 4;
@@ -549,6 +551,7 @@ namespace Smith_Chart
                     Reload();    
                     break;
             }
+            openFileDialog1.Dispose();
         }
 
         /// <summary>
@@ -581,9 +584,9 @@ namespace Smith_Chart
                     float S11Angle = (float)Math.Atan2( actS.S11Imag, actS.S11Real);
                     float S22Mag = (float)Math.Sqrt(((actS.S22Real * actS.S22Real) + (actS.S22Imag * actS.S22Imag)));
                     float S22Angle = (float)Math.Atan2(actS.S22Imag, actS.S22Real);
-                    double dBS11 = 20 * Math.Log10(S11Mag / Math.Cos(Math.PI * S11Angle / 180));
+                    double dBS11 = 20 * Math.Log10(S11Mag);
                     double angleS11 = S11Angle / Math.PI * 180;
-                    double dBS22 = 20 * Math.Log10(S22Mag / Math.Cos(Math.PI * S22Angle / 180));
+                    double dBS22 = 20 * Math.Log10(S22Mag);
                     double angleS22 = S22Angle / Math.PI * 180;
                     // S21 and S12 use 20·log10(mag), so magnitude 10 shows 20.000 and magnitude 0
                     // shows -Infinity.
@@ -617,12 +620,11 @@ namespace Smith_Chart
         }
 
         /// <summary>
-        /// This keeps the noise-circle selection in step with each click. SelectedRows[0] requires
-        /// at least one selected row, or it throws.
+        /// This keeps the noise-circle selection in step with each click on a row.
         /// </summary>
         private void dataGridView1_MouseClick(object sender, MouseEventArgs e)
         {
-            if (CSPlotFile.SPlotFileOpen)
+            if (CSPlotFile.SPlotFileOpen && (dataGridView1.SelectedRows.Count > 0))
             {
                 int i = dataGridView1.SelectedRows[0].Index;
                 CGlobals.SelectedDataForNoiseCircles = (SPara)CSPlotFile.SPara[i];
@@ -632,7 +634,7 @@ namespace Smith_Chart
 
         private void dataGridView1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (CSPlotFile.SPlotFileOpen)
+            if (CSPlotFile.SPlotFileOpen && (dataGridView1.SelectedRows.Count > 0))
             {
                 int i = dataGridView1.SelectedRows[0].Index;
                 CGlobals.SelectedDataForNoiseCircles = (SPara)CSPlotFile.SPara[i];

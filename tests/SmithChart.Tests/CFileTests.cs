@@ -160,6 +160,11 @@ namespace Smith_Chart.Tests
                 Assert.Equal("S11 Re", grid.Columns[1].HeaderText);
                 Assert.Equal(0.2.ToString("f3"), grid.Rows[0].Cells[2].Value);
                 Assert.Equal(0.4.ToString("f3"), grid.Rows[0].Cells[8].Value);
+                // A click beside the rows, with none selected, leaves the noise selection alone.
+                grid.ClearSelection();
+                CGlobals.SelectedDataForNoiseCircles = null;
+                TestHelpers.Call(dialog, "dataGridView1_MouseClick", grid, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Null(CGlobals.SelectedDataForNoiseCircles);
                 dialog.Close();
             }
             CSPlotFile.SPlotFileOpen = false;
