@@ -140,7 +140,7 @@ namespace Smith_Chart
             // Pixels per decade across the plot box, which is 30 px narrower than iWidth,
             // truncated to int. For example, width 600 with fXmin 1 and fXmax 1000 spans 3
             // decades, so 570 / 3 = 190.
-            int iRangeX = (int)((iWidth - iOffsetXleft) / (Math.Ceiling(Math.Log10(fXmax)) - Math.Floor(Math.Log10(fXmin))));
+            int iRangeX = (int)((iWidth - iOffsetXleft) / Math.Max(1, Math.Ceiling(Math.Log10(fXmax)) - Math.Floor(Math.Log10(fXmin))));
 
             CGainParams gainparam = new CGainParams();
             int icount = 0;
@@ -196,8 +196,11 @@ namespace Smith_Chart
                         {
                             ptPathPoint.X = iPosX + iOffsetX + iOffsetXleft;
                             ptPathPoint.Y = iPosY + iOffsetY;
-                            e.Graphics.DrawLine(new System.Drawing.Pen(Settings.Default.ColorReturnLossS22Line, CLineWidth.ReturnLossLineS22), ptPathPointOld, ptPathPoint);
-                            gImage.DrawLine(new System.Drawing.Pen(Settings.Default.ColorReturnLossS22Line, CLineWidth.ReturnLossLineS22), ptPathPointOld, ptPathPoint);
+                            using (System.Drawing.Pen pen = new System.Drawing.Pen(Settings.Default.ColorReturnLossS22Line, CLineWidth.ReturnLossLineS22))
+                            {
+                                e.Graphics.DrawLine(pen, ptPathPointOld, ptPathPoint);
+                                gImage.DrawLine(pen, ptPathPointOld, ptPathPoint);
+                            }
                             ptPathPointOld.X = ptPathPoint.X;
                             ptPathPointOld.Y = ptPathPoint.Y;
                         }
@@ -229,8 +232,11 @@ namespace Smith_Chart
                         {
                             ptPathPoint.X = iPosX + iOffsetX + iOffsetXleft;
                             ptPathPoint.Y = iPosY + iOffsetY;
-                            e.Graphics.DrawLine(new System.Drawing.Pen(Settings.Default.ColorReturnLossS11Line, CLineWidth.ReturnLossLineS11), ptPathPointOld, ptPathPoint);
-                            gImage.DrawLine(new System.Drawing.Pen(Settings.Default.ColorReturnLossS11Line, CLineWidth.ReturnLossLineS11), ptPathPointOld, ptPathPoint);
+                            using (System.Drawing.Pen pen = new System.Drawing.Pen(Settings.Default.ColorReturnLossS11Line, CLineWidth.ReturnLossLineS11))
+                            {
+                                e.Graphics.DrawLine(pen, ptPathPointOld, ptPathPoint);
+                                gImage.DrawLine(pen, ptPathPointOld, ptPathPoint);
+                            }
                             ptPathPointOld.X = ptPathPoint.X;
                             ptPathPointOld.Y = ptPathPoint.Y;
                         }
@@ -269,7 +275,7 @@ namespace Smith_Chart
             float I1_Y = (float)Math.Floor(fYmin);
             float I2_Y = (float)Math.Ceiling(fYmax);
 
-            int iRangeX = (int)((iWidth - iOffsetXleft) / (Math.Ceiling(Math.Log10(fXmax)) - Math.Floor(Math.Log10(fXmin))));
+            int iRangeX = (int)((iWidth - iOffsetXleft) / Math.Max(1, Math.Ceiling(Math.Log10(fXmax)) - Math.Floor(Math.Log10(fXmin))));
 
             CGainParams gainparam = new CGainParams();
             int icount = 0;
@@ -397,10 +403,14 @@ namespace Smith_Chart
                     CGainParams gainparam = new CGainParams();
                     gainparam = (CGainParams)CSGain.CGainParams[icount];
                     icount++;
-                    // The Y range comes from S11 values only; S22 curves are drawn on the same
-                    // scale.
+                    // The Y range takes in S22 too where it is drawn, on the same scale.
                     Ymin = (float)Math.Min(Ymin, gainparam.ReturnLossS11);
                     Ymax = (float)Math.Max(Ymax, gainparam.ReturnLossS11);
+                    if (SPara.S22Exist && CGlobals.iSplotFileType != 1)
+                    {
+                        Ymin = (float)Math.Min(Ymin, gainparam.ReturnLossS22);
+                        Ymax = (float)Math.Max(Ymax, gainparam.ReturnLossS22);
+                    }
                 }
                 Ymin = (float)Math.Floor(Ymin);
                 Ymax = (float)Math.Ceiling(Ymax);
@@ -437,6 +447,8 @@ namespace Smith_Chart
                 DrawReturnLossToPrinter(e, gImage, e.MarginBounds.X, e.MarginBounds.Y + iOffsetY, 600, 400, fmin, fmax, Ymin, Ymax, 6);
                 DrawReturnLossToPrinter(e, gImage, e.MarginBounds.X, e.MarginBounds.Y + iOffsetY, 600, 400, fmin, fmax, Ymin, Ymax, 7);
             }
+            gImage.Dispose();
+            bmpPrint.Dispose();
         }
 
         /// <summary>
@@ -469,7 +481,7 @@ namespace Smith_Chart
                     fmax = Math.Max(fmax, workspara.Freq);
                 }
 
-                // float.MinValue is the most negative float, so the first S11 value replaces both
+                // float.MinValue is the most negative float, so the first value replaces both
                 // sentinels.
                 float Ymin = float.MaxValue;
                 float Ymax = float.MinValue;
@@ -482,6 +494,11 @@ namespace Smith_Chart
                     icount++;
                     Ymin = (float)Math.Min(Ymin, gainparam.ReturnLossS11);
                     Ymax = (float)Math.Max(Ymax, gainparam.ReturnLossS11);
+                    if (SPara.S22Exist && CGlobals.iSplotFileType != 1)
+                    {
+                        Ymin = (float)Math.Min(Ymin, gainparam.ReturnLossS22);
+                        Ymax = (float)Math.Max(Ymax, gainparam.ReturnLossS22);
+                    }
                 }
                 Ymin = (float)Math.Floor(Ymin);
                 Ymax = (float)Math.Ceiling(Ymax);
@@ -528,6 +545,7 @@ namespace Smith_Chart
                     CGlobals.iCopyToClipboard = 0;
                 }
             }
+            gImage.Dispose();
         }
 
         /// <summary>
@@ -577,7 +595,7 @@ namespace Smith_Chart
             e.Graphics.DrawRectangle(new System.Drawing.Pen(Settings.Default.ColorReturnLossGraphLines, CLineWidth.ReturnLossGraphLines), iOffsetX + iOffsetXleft, iOffsetY, iWidth - iOffsetXleft, iHeight - iOffsetXleft);
             gImage.DrawRectangle(new System.Drawing.Pen(Settings.Default.ColorReturnLossGraphLines, CLineWidth.ReturnLossGraphLines), iOffsetX + iOffsetXleft, iOffsetY, iWidth - iOffsetXleft, iHeight - iOffsetXleft);
             
-            max_log = (int)Math.Ceiling(Math.Log10(fXmax));
+            max_log = (int)Math.Max(Math.Ceiling(Math.Log10(fXmax)), Math.Floor(Math.Log10(fXmin)) + 1);
             min_log = (int)Math.Floor(Math.Log10(fXmin));
 
             I1 = (int)Math.Floor(fYmin);
@@ -615,10 +633,10 @@ namespace Smith_Chart
             {
                 // The decade width is (iWidth - 30) / decades in integer pixels, since iOffsetX
                 // cancels out. One line is drawn at each inner decade boundary.
-                e.Graphics.DrawLine(new System.Drawing.Pen(Settings.Default.ColorReturnLossGraphLines, CLineWidth.ReturnLossGraphLines), iOffsetX + 20 + (i) * ((iOffsetX + iWidth - iOffsetX - iOffsetXleft) / (max_log - min_log)),
-                    iOffsetY, iOffsetX + 20 + (i) * ((iOffsetX + iWidth - iOffsetX - iOffsetXleft) / (max_log - min_log)), iOffsetY + iHeight - iOffsetXleft);
-                gImage.DrawLine(new System.Drawing.Pen(Settings.Default.ColorReturnLossGraphLines, CLineWidth.ReturnLossGraphLines), iOffsetX + 20 + (i) * ((iOffsetX + iWidth - iOffsetX - iOffsetXleft) / (max_log - min_log)),
-                    iOffsetY, iOffsetX + 20 + (i) * ((iOffsetX + iWidth - iOffsetX - iOffsetXleft) / (max_log - min_log)), iOffsetY + iHeight - iOffsetXleft);
+                e.Graphics.DrawLine(new System.Drawing.Pen(Settings.Default.ColorReturnLossGraphLines, CLineWidth.ReturnLossGraphLines), iOffsetX + iOffsetXleft + (i) * ((iOffsetX + iWidth - iOffsetX - iOffsetXleft) / (max_log - min_log)),
+                    iOffsetY, iOffsetX + iOffsetXleft + (i) * ((iOffsetX + iWidth - iOffsetX - iOffsetXleft) / (max_log - min_log)), iOffsetY + iHeight - iOffsetXleft);
+                gImage.DrawLine(new System.Drawing.Pen(Settings.Default.ColorReturnLossGraphLines, CLineWidth.ReturnLossGraphLines), iOffsetX + iOffsetXleft + (i) * ((iOffsetX + iWidth - iOffsetX - iOffsetXleft) / (max_log - min_log)),
+                    iOffsetY, iOffsetX + iOffsetXleft + (i) * ((iOffsetX + iWidth - iOffsetX - iOffsetXleft) / (max_log - min_log)), iOffsetY + iHeight - iOffsetXleft);
                 // lines between the main lines
                 for (j = 2; j < 10; j++)
                 {
@@ -678,7 +696,7 @@ namespace Smith_Chart
 
             // Same values as computed above. The labels step one decade width at a time, starting
             // at iOffsetX rather than at the box edge.
-            max_log = (int)Math.Ceiling(Math.Log10(fXmax));
+            max_log = (int)Math.Max(Math.Ceiling(Math.Log10(fXmax)), Math.Floor(Math.Log10(fXmin)) + 1);
             min_log = (int)Math.Floor(Math.Log10(fXmin));
             for (i = 0; i <= (max_log - min_log); i++)
             {
@@ -744,7 +762,7 @@ namespace Smith_Chart
             //Rectangle Graph
             e.Graphics.DrawRectangle(new System.Drawing.Pen(Settings.Default.ColorReturnLossGraphLines, CLineWidth.ReturnLossGraphLines), iOffsetX + iOffsetXleft, iOffsetY, iWidth - iOffsetXleft, iHeight - iOffsetXleft);
 
-            max_log = (int)Math.Ceiling(Math.Log10(fXmax));
+            max_log = (int)Math.Max(Math.Ceiling(Math.Log10(fXmax)), Math.Floor(Math.Log10(fXmin)) + 1);
             min_log = (int)Math.Floor(Math.Log10(fXmin));
 
             I1 = (int)Math.Floor(fYmin);
@@ -773,8 +791,8 @@ namespace Smith_Chart
             // main vertical lines, one per decade
             for (i = 1; i < max_log - min_log; i++)
             {
-                e.Graphics.DrawLine(new System.Drawing.Pen(Settings.Default.ColorReturnLossGraphLines, CLineWidth.ReturnLossGraphLines), iOffsetX + 20 + (i) * ((iOffsetX + iWidth - iOffsetX - iOffsetXleft) / (max_log - min_log)),
-                    iOffsetY, iOffsetX + 20 + (i) * ((iOffsetX + iWidth - iOffsetX - iOffsetXleft) / (max_log - min_log)), iOffsetY + iHeight - iOffsetXleft);
+                e.Graphics.DrawLine(new System.Drawing.Pen(Settings.Default.ColorReturnLossGraphLines, CLineWidth.ReturnLossGraphLines), iOffsetX + iOffsetXleft + (i) * ((iOffsetX + iWidth - iOffsetX - iOffsetXleft) / (max_log - min_log)),
+                    iOffsetY, iOffsetX + iOffsetXleft + (i) * ((iOffsetX + iWidth - iOffsetX - iOffsetXleft) / (max_log - min_log)), iOffsetY + iHeight - iOffsetXleft);
                 // lines between the main lines
                 for (j = 2; j < 10; j++)
                 {
@@ -810,7 +828,7 @@ namespace Smith_Chart
 
             e.Graphics.DrawString(szXName, CGlobals.font, Brushes.Black, (iOffsetX + iWidth / 2), (iOffsetY + iHeight));
 
-            max_log = (int)Math.Ceiling(Math.Log10(fXmax));
+            max_log = (int)Math.Max(Math.Ceiling(Math.Log10(fXmax)), Math.Floor(Math.Log10(fXmin)) + 1);
             min_log = (int)Math.Floor(Math.Log10(fXmin));
             for (i = 0; i <= (max_log - min_log); i++)
             {

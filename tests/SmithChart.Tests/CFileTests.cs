@@ -91,6 +91,35 @@ namespace Smith_Chart.Tests
         }
 
         [Fact]
+        public void ReturnLossGraphTakesInS22AndASingleFrequency()
+        {
+            CGlobals.iSplotFileType = 2;
+            using (FrmReturnLossGraph graph = new FrmReturnLossGraph())
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(700, 600))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap))
+            {
+                PaintEventArgs paint = new PaintEventArgs(g, new System.Drawing.Rectangle(0, 0, 700, 600));
+                // One frequency, exactly 1 GHz: its axis had no decade and divided by zero.
+                Read(".s2p", "# GHz S DB R 50\n1 -10 0 10 0 -30 0 -40 0\n");
+                TestHelpers.Call(graph, "frmReturnLossGraph_Paint", graph, paint);
+
+                // S22 at -40 dB, far below S11 at -10 dB: its curve must lie inside the box.
+                Read(".s2p", "# GHz S DB R 50\n1 -10 0 10 0 -30 0 -40 0\n2 -10 0 10 0 -30 0 -40 0\n");
+                g.Clear(System.Drawing.Color.White);
+                TestHelpers.Call(graph, "frmReturnLossGraph_Paint", graph, paint);
+                int s22 = 0;
+                for (int x = 50; x <= 620; x++)
+                {
+                    for (int y = 20; y <= 390; y++)
+                    {
+                        s22 += (bitmap.GetPixel(x, y).ToArgb() == Settings.Default.ColorReturnLossS22Line.ToArgb()) ? 1 : 0;
+                    }
+                }
+                Assert.True(s22 > 100);
+            }
+        }
+
+        [Fact]
         public void OnePortFileInDecibels()
         {
             Read(".s1p", "# Hz S DB\n1000 -20 180\n");
