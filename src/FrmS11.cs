@@ -130,6 +130,8 @@ namespace Smith_Chart
                 {
                     DrawSDataSmithToPrinter(e, gImage, 1, maxLength / 2, 0, 0);
                 }
+                gImage.Dispose();
+                bBitmap1.Dispose();
 			}
         }
 
@@ -159,10 +161,12 @@ namespace Smith_Chart
 			if (CGlobals.iCopyToClipboard == (int)CGlobals.CopyToClipboard.SPlotS11) //menue copy to clipboard has priority now
 			{
 				// The copy happens only during a paint. The flag is reset so one request gives one
-				// copy.
-				Clipboard.SetImage(bBitmap1);
+				// copy. The clipboard gets a copy: bBitmap1 is disposed below.
+				Clipboard.SetImage(new Bitmap(bBitmap1));
 				CGlobals.iCopyToClipboard = (int)CGlobals.CopyToClipboard.Nothing;
 			}
+			gImage.Dispose();
+			bBitmap1.Dispose();
 		}
 		
 		private int cyrcleToPrinter(PrintPageEventArgs e, Graphics gImage, int iCenterX, int iCenterY, int iRadius, int MarkedPoint)
@@ -171,8 +175,11 @@ namespace Smith_Chart
 			{
 				if (MarkedPoint == 1)
 				{
-					e.Graphics.DrawArc(new System.Drawing.Pen(Color.Green,2) , iCenterX - iRadius,iCenterY - iRadius,2 * iRadius,2 * iRadius,0,360);
-					gImage.DrawArc(new System.Drawing.Pen(Color.Green,2) , iCenterX - iRadius,iCenterY - iRadius,2 * iRadius,2 * iRadius,0,360);
+					using (Pen pen = new System.Drawing.Pen(Color.Green,2))
+					{
+						e.Graphics.DrawArc(pen , iCenterX - iRadius,iCenterY - iRadius,2 * iRadius,2 * iRadius,0,360);
+						gImage.DrawArc(pen , iCenterX - iRadius,iCenterY - iRadius,2 * iRadius,2 * iRadius,0,360);
+					}
 				}
 				else
 				{
@@ -189,8 +196,11 @@ namespace Smith_Chart
 			{
 				if (MarkedPoint == 1)
 				{
-					e.Graphics.DrawArc(new System.Drawing.Pen(Color.Green,2) , iCenterX - iRadius,iCenterY - iRadius,2 * iRadius,2 * iRadius,0,360);
-					gImage.DrawArc(new System.Drawing.Pen(Color.Green,2) , iCenterX - iRadius,iCenterY - iRadius,2 * iRadius,2 * iRadius,0,360);
+					using (Pen pen = new System.Drawing.Pen(Color.Green,2))
+					{
+						e.Graphics.DrawArc(pen , iCenterX - iRadius,iCenterY - iRadius,2 * iRadius,2 * iRadius,0,360);
+						gImage.DrawArc(pen , iCenterX - iRadius,iCenterY - iRadius,2 * iRadius,2 * iRadius,0,360);
+					}
 				}
 				else
 				{

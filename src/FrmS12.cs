@@ -87,6 +87,8 @@ namespace Smith_Chart
 				// A unilateral device has S12 = 0: its points lie in the centre at any scale.
 				FrmS12.DrawSDataPolarToPrinter(e, 2, checked(num2 / 2), (this.fMax > 0f) ? this.fMax * 1.2f : 1f, 0, 0);
 			}
+			graphics.Dispose();
+			image.Dispose();
 		}
 
 		private void frmS12Window_Paint(object sender, PaintEventArgs e)
@@ -120,12 +122,15 @@ namespace Smith_Chart
 					// 171*0.5/0.6 ≈ 142 px from the centre.
 					FrmS12.DrawSDataPolar(e, graphics, 2, fRadius, (this.fMax > 0f) ? this.fMax * 1.2f : 1f, 0, 0);
 				}
-				// The flag is reset after one copy, so each request copies a single time.
+				// The flag is reset after one copy, so each request copies a single time. The
+				// clipboard gets a copy: image is disposed below.
 				if (CGlobals.iCopyToClipboard == 10)
 				{
-					Clipboard.SetImage(image);
+					Clipboard.SetImage(new Bitmap(image));
 					CGlobals.iCopyToClipboard = 0;
 				}
+				graphics.Dispose();
+				image.Dispose();
 			}
 		}
 
@@ -139,8 +144,11 @@ namespace Smith_Chart
 					{
 						// Every shape goes both to the screen and to the offscreen bitmap, because
 						// only the bitmap is copied to the clipboard.
-						e.Graphics.DrawArc(new Pen(Color.Green, 2f), iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
-						gImage.DrawArc(new Pen(Color.Green, 2f), iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
+						using (Pen pen = new Pen(Color.Green, 2f))
+						{
+							e.Graphics.DrawArc(pen, iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
+							gImage.DrawArc(pen, iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
+						}
 					}
 					else
 					{
@@ -160,7 +168,10 @@ namespace Smith_Chart
 				{
 					if (MarkedPoint == 1)
 					{
-						e.Graphics.DrawArc(new Pen(Color.Green, 2f), iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
+						using (Pen pen = new Pen(Color.Green, 2f))
+						{
+							e.Graphics.DrawArc(pen, iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
+						}
 					}
 					else
 					{

@@ -123,6 +123,8 @@
           }//for 
           DrawSDataPolarToPrinter(e, PrintGraphics, 4, (int)iSize / 2, fMax * 1.2f, 0, 0);
         }
+        PrintGraphics.Dispose();
+        PrintBitmap.Dispose();
       }//myS21Window_PrintDocument() Ends here
       //------------------------------------------------------------
 
@@ -138,7 +140,8 @@
         int iSize = Math.Max((int)Math.Min(ClientSize.Width / 2, ClientSize.Height / 2) - 20, 0);
         // The bitmap is a tenth taller than the window, which leaves room for the caption drawn
         // Height / 2 below the translated centre. A window height of 420 gives a bitmap height of
-        // 462, with the caption at y = 420.
+        // 462, with the caption at y = 420. The last paint's bitmap is released first.
+        bmp.Dispose();
         bmp = new Bitmap(Width, Height + Height / 10);
         Graphics myGraphics = Graphics.FromImage(bmp);
         myGraphics.TranslateTransform(Width / 2, Height / 2);
@@ -164,12 +167,14 @@
         }
 
         // The copy runs only after all drawing into bmp has finished. Resetting the flag to 0
-        // means one request gives one copy, not one copy on every repaint.
+        // means one request gives one copy, not one copy on every repaint. The clipboard gets a
+        // copy: bmp is released at the next paint.
         if (CGlobals.iCopyToClipboard == 11)
         {
-          Clipboard.SetImage(bmp);
+          Clipboard.SetImage(new Bitmap(bmp));
           CGlobals.iCopyToClipboard = 0;
         }//if
+        myGraphics.Dispose();
       }//frmS21Window_Paint() Ends here
       //-----------------------------------------------------------
 
@@ -191,8 +196,11 @@
         {
           if (MarkedPoint == 1)
           {
-            e.Graphics.DrawArc(new Pen(Color.Green, 2), iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
-            gImage.DrawArc(new Pen(Color.Green, 2), iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
+            using (Pen pen = new Pen(Color.Green, 2))
+            {
+              e.Graphics.DrawArc(pen, iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
+              gImage.DrawArc(pen, iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
+            }
           }//if
           else
           {
@@ -219,7 +227,10 @@
         {
           if (MarkedPoint == 1)
           {
-            e.Graphics.DrawArc(new Pen(Color.Green, 2), iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
+            using (Pen pen = new Pen(Color.Green, 2))
+            {
+              e.Graphics.DrawArc(pen, iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
+            }
           }//if
           else
           {

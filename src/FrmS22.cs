@@ -84,12 +84,14 @@ namespace Smith_Chart
 
             // Copying happens after all drawing, so the bitmap holds the finished chart. Resetting
             // the flag to 0 means a request puts the image on the clipboard once, on the next
-            // paint only.
+            // paint only. The clipboard gets a copy: MapString is disposed below.
             if (CGlobals.iCopyToClipboard == 12)
             {
-                Clipboard.SetImage(MapString);
+                Clipboard.SetImage(new Bitmap(MapString));
                 CGlobals.iCopyToClipboard = 0;
             }
+            gString.Dispose();
+            MapString.Dispose();
         }
 
         protected override CreateParams CreateParams
@@ -130,6 +132,8 @@ namespace Smith_Chart
             {
                 this.DrawSDataSmithToPrinter(e, gString, 8, iWindowSize / 2, 0, 0);
             }
+            gString.Dispose();
+            MapString.Dispose();
         }
 
         /// <summary>
@@ -150,8 +154,11 @@ namespace Smith_Chart
                 // A marked point gets a green 2 px ring; any other value gives a thin red ring.
                 if (MarkedPoint == 1)
                 {
-                    e.Graphics.DrawArc(new Pen(Color.Green, 2), iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
-                    gImage.DrawArc(new Pen(Color.Green, 2), iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
+                    using (Pen pen = new Pen(Color.Green, 2))
+                    {
+                        e.Graphics.DrawArc(pen, iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
+                        gImage.DrawArc(pen, iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
+                    }
                 }
                 else
                 {
@@ -178,7 +185,10 @@ namespace Smith_Chart
             {
                 if (MarkedPoint == 1)
                 {
-                    e.Graphics.DrawArc(new Pen(Color.Green, 2), iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
+                    using (Pen pen = new Pen(Color.Green, 2))
+                    {
+                        e.Graphics.DrawArc(pen, iCenterX - iRadius, iCenterY - iRadius, 2 * iRadius, 2 * iRadius, 0, 360);
+                    }
                 }
                 else
                 {
