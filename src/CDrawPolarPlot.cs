@@ -126,6 +126,7 @@ namespace Smith_Chart
                 e.Graphics.DrawString(fMaxValue.ToString(), fontDefault, new SolidBrush(CColors.Polardiagramm), drawRect);
                 gImage.DrawString(fMaxValue.ToString(), fontDefault, new SolidBrush(CColors.Polardiagramm), drawRect);
             }
+            fontDefault.Dispose();
         }
 
         #region Printer
@@ -215,6 +216,7 @@ namespace Smith_Chart
                 e.Graphics.DrawString(fMaxValue.ToString(), fontDefault, new SolidBrush(CColors.Polardiagramm), drawRect);
                 gImage.DrawString(fMaxValue.ToString(), fontDefault, new SolidBrush(CColors.Polardiagramm), drawRect);
             }
+            fontDefault.Dispose();
         }
 
         #endregion

@@ -1475,7 +1475,7 @@ namespace Smith_Chart
                                     e.Graphics.DrawString(CMath.FormatToStringLabelsSmithChart((gammay[i] / CElement.Z0), 2, ""), drawFont, new SolidBrush(CColors.YPlane), rect);
                                     if (i == 0)
                                     {
-                                        gImage.DrawString(CMath.FormatToStringLabelsSmithChart((gammay[i] / CElement.Z0 * 1000), 1, "m"), drawFont, new SolidBrush(CColors.YPlane), rect);
+                                        gImage.DrawString(CMath.FormatToStringLabelsSmithChart((gammay[i] / CElement.Z0), 2, ""), drawFont, new SolidBrush(CColors.YPlane), rect);
                                     }
                                     else
                                     {
