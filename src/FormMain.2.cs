@@ -266,7 +266,7 @@ namespace Smith_Chart
                 dialog.Filter = "Design files|*.xml";
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    this.menuItemOpenViaArgs(dialog.FileName);
+                    this.OpenDesignFile(dialog.FileName);
                 }
                 return;
             }
@@ -315,6 +315,22 @@ namespace Smith_Chart
             }
             catch
             {
+            }
+        }
+
+        /// <summary>
+        /// Opens the design file the user chose; one that can't be read is reported, the design
+        /// stays as it was.
+        /// </summary>
+        private void OpenDesignFile(string path)
+        {
+            try
+            {
+                this.menuItemOpenViaArgs(path);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -405,7 +421,7 @@ namespace Smith_Chart
             {
                 return;
             }
-            this.menuItemOpenViaArgs(((MenuItem)sender).Text);
+            this.OpenDesignFile(((MenuItem)sender).Text);
         }
 
         private void menuItemNew_Click(object sender, EventArgs e)

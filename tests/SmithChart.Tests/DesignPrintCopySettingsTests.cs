@@ -95,6 +95,13 @@ namespace Smith_Chart.Tests
                 WhenShown<Form>("MessageBoxForm", box => { box.Close(); return true; });
                 form.menuItemOpenViaArgs(path);
                 Assert.Single(CArrayList.Datapoint);
+
+                // A recent file that is no design is reported and leaves the design alone.
+                File.WriteAllText(path, "no design");
+                CGlobals.SmithNeedToBeSaved = false;
+                WhenShown<Form>("MessageBoxForm", box => { box.Close(); return true; });
+                TestHelpers.Call(form, "menuItemRecentFile_Click", new MenuItem(path), EventArgs.Empty);
+                Assert.Single(CArrayList.Datapoint);
             }
             File.Delete(path);
         }
