@@ -14,6 +14,10 @@ namespace Smith_Chart
 
         private System.ComponentModel.Container components = null;
         private DataGridView dataGridView1;
+        /// <summary>
+        /// The first file row of the next print page.
+        /// </summary>
+        private int iPrintRow;
 
         public FrmGainTable()
         {
@@ -154,12 +158,26 @@ namespace Smith_Chart
         {
             float y = e.MarginBounds.Top;
             e.Graphics.DrawString("Gain table", CGlobals.font, Brushes.Coral, e.MarginBounds.Left, y);
-            foreach (string[] row in Rows())
+            string[][] rows = Rows();
+            // Each page has the header row, then the file rows from iPrintRow on that fit.
+            int first = Math.Max(1, this.iPrintRow);
+            this.iPrintRow = 0;
+            for (int i = 0; i < rows.Length; i++)
             {
-                y += CGlobals.font.Height;
-                for (int j = 0; j < row.Length; j++)
+                if ((i > 0) && (i < first))
                 {
-                    e.Graphics.DrawString(row[j], CGlobals.font, Brushes.Black, e.MarginBounds.Left + j * e.MarginBounds.Width / row.Length, y);
+                    continue;
+                }
+                y += CGlobals.font.Height;
+                if (y + CGlobals.font.Height > e.MarginBounds.Bottom)
+                {
+                    this.iPrintRow = i;
+                    e.HasMorePages = true;
+                    return;
+                }
+                for (int j = 0; j < rows[i].Length; j++)
+                {
+                    e.Graphics.DrawString(rows[i][j], CGlobals.font, Brushes.Black, e.MarginBounds.Left + j * e.MarginBounds.Width / rows[i].Length, y);
                 }
             }
         }

@@ -167,21 +167,27 @@ namespace Smith_Chart.Tests
             {
                 CArrayList.Gain.Add(new Gain { P = i, Typ = 1 });
             }
-            CSPlotFile.CompleteData.Clear();
+            string file = "# MHz S MA R 50\n";
             for (int i = 0; i < 150; i++)
             {
-                CSPlotFile.CompleteData.Add(string.Format("{0} 0.5 -45", i + 1));
+                file += string.Format("{0} 0.5 -45 4 90 0.1 30 0.5 0\n", i + 1);
             }
+            File.WriteAllText("print-test.s2p", file);
+            CSPlotFile.SPara.Clear();
+            CSPlotFile.CompleteData.Clear();
+            CSGain.CGainParams.Clear();
+            new CFile().ReadSPLOTFile("print-test.s2p");
+            File.Delete("print-test.s2p");
             CSPlotFile.SPlotFileOpen = true;
             using (FormMain form = new FormMain())
             {
                 form.Show();
                 Application.DoEvents();
                 PrintDocument document = (PrintDocument)TestHelpers.Field(form, "printDocument1");
-                // The datapoints, the circles and the file info, each alone.
-                foreach (int slot in new int[] { 2, 3, 28 })
+                // The datapoints, the circles, the gain table and the file info, each alone.
+                foreach (int slot in new int[] { 2, 3, 25, 28 })
                 {
-                    CGlobals.Mode = (slot == 28) ? CConstants.SPLOT : CConstants.SMITH_CHART;
+                    CGlobals.Mode = (slot > 20) ? CConstants.SPLOT : CConstants.SMITH_CHART;
                     Array.Clear(CGlobals.PrinterArray, 0, CGlobals.PrinterArray.Length);
                     CGlobals.PrinterArray[slot] = 1;
                     PreviewPrintController preview = new PreviewPrintController();
@@ -193,7 +199,10 @@ namespace Smith_Chart.Tests
                 CGlobals.Mode = CConstants.SMITH_CHART;
             }
             CSPlotFile.SPlotFileOpen = false;
+            CFile.bSPlotFileOpen = false;
+            CSPlotFile.SPara.Clear();
             CSPlotFile.CompleteData.Clear();
+            CSGain.CGainParams.Clear();
             CArrayList.Gain.Clear();
         }
 
